@@ -1,0 +1,8 @@
+#pragma warning disable 1591
+
+namespace ZenriLia.DataSetEquipmentTableAdapters {
+    public class DataSetEquipment {
+    }
+}
+
+#pragma warning restore 1591
