@@ -6,18 +6,10 @@ namespace ZenriLia {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("DataSetServiceTechDetails")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class DataSetServiceTechDetails : global::System.Data.DataSet {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class tblServiceTaskDataTable : global::System.Data.TypedTableBase<tblServiceTaskRow> {
             private global::System.Data.DataColumn columnlngServiceTaskID;
             private global::System.Data.DataColumn columnstrServiceTaskNumber;
@@ -113,6 +105,71 @@ namespace ZenriLia {
             private global::System.Data.DataColumn columnsText2;
             private global::System.Data.DataColumn columnsText3;
 
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public tblServiceTaskDataTable() {
+                this.TableName = "tblServiceTask";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn lngServiceTaskIDColumn {
+                get {
+                    return this.columnlngServiceTaskID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn lngServiceRequestIDColumn {
+                get {
+                    return this.columnlngServiceRequestID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn lngSEIDColumn {
+                get {
+                    return this.columnlngSEID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn strInvoiceNumberColumn {
+                get {
+                    return this.columnstrInvoiceNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn lngResolutionCodeIDColumn {
+                get {
+                    return this.columnlngResolutionCodeID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn dblTaskLaborHrsColumn {
+                get {
+                    return this.columndblTaskLaborHrs;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn dblTaskTravelHrsColumn {
+                get {
+                    return this.columndblTaskTravelHrs;
+                }
+            }
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public global::System.Data.DataColumn sResolutionDescColumn {
@@ -505,6 +562,261 @@ namespace ZenriLia {
                 this.columnsText1 = base.Columns["sText1"];
                 this.columnsText2 = base.Columns["sText2"];
                 this.columnsText3 = base.Columns["sText3"];
+            }
+        }
+        
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public delegate void tblServiceTaskRowChangeEventHandler(object sender, tblServiceTaskRowChangeEvent e);
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class tblServiceTaskRow : global::System.Data.DataRow {
+            
+            private tblServiceTaskDataTable tabletblServiceTask;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal tblServiceTaskRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabletblServiceTask = ((tblServiceTaskDataTable)(this.Table));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int lngServiceTaskID {
+                get {
+                    return ((int)(this[this.tabletblServiceTask.lngServiceTaskIDColumn]));
+                }
+                set {
+                    this[this.tabletblServiceTask.lngServiceTaskIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int lngServiceRequestID {
+                get {
+                    try {
+                        return ((int)(this[this.tabletblServiceTask.lngServiceRequestIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'lngServiceRequestID\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.lngServiceRequestIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int lngSEID {
+                get {
+                    try {
+                        return ((int)(this[this.tabletblServiceTask.lngSEIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'lngSEID\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.lngSEIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string strInvoiceNumber {
+                get {
+                    try {
+                        return ((string)(this[this.tabletblServiceTask.strInvoiceNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'strInvoiceNumber\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.strInvoiceNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblTaskLaborHrs {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTask.dblTaskLaborHrsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblTaskLaborHrs\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.dblTaskLaborHrsColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblTaskTravelHrs {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTask.dblTaskTravelHrsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblTaskTravelHrs\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.dblTaskTravelHrsColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string MainProviderID {
+                get {
+                    try {
+                        return ((string)(this[this.tabletblServiceTask.MainProviderIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MainProviderID\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.MainProviderIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string MainProviderName {
+                get {
+                    try {
+                        return ((string)(this[this.tabletblServiceTask.MainProviderNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MainProviderName\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.MainProviderNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string strPreviousTech {
+                get {
+                    try {
+                        return ((string)(this[this.tabletblServiceTask.strPreviousTechColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'strPreviousTech\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.strPreviousTechColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblResponseTime {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTask.dblResponseTimeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblResponseTime\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.dblResponseTimeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblDiffCreatedComp {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTask.dblDiffCreatedCompColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblDiffCreatedComp\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.dblDiffCreatedCompColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblDiffStartComp {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTask.dblDiffStartCompColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblDiffStartComp\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.dblDiffStartCompColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblDownTime {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTask.dblDownTimeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblDownTime\' in table \'tblServiceTask\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTask.dblDownTimeColumn] = value;
+                }
+            }
+        }
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class tblServiceTaskRowChangeEvent : global::System.EventArgs {
+            
+            private tblServiceTaskRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public tblServiceTaskRowChangeEvent(tblServiceTaskRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public tblServiceTaskRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
             }
         }
     }

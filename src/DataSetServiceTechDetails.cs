@@ -542,6 +542,233 @@ namespace ZenriLia {
                     return this.columndblOverTimeHours;
                 }
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddtblServiceTaskTravelRow(tblServiceTaskTravelRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public tblServiceTaskTravelRow NewtblServiceTaskTravelRow() {
+                return ((tblServiceTaskTravelRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new tblServiceTaskTravelRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(tblServiceTaskTravelRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnlngKeyID = base.Columns["lngKeyID"];
+                this.columnlngServiceTaskTechID = base.Columns["lngServiceTaskTechID"];
+                this.columndtmStartDate = base.Columns["dtmStartDate"];
+                this.columndblStartTime = base.Columns["dblStartTime"];
+                this.columndtmEndDate = base.Columns["dtmEndDate"];
+                this.columndblEndTime = base.Columns["dblEndTime"];
+                this.columndblOverTimeHours = base.Columns["dblOverTimeHours"];
+                this.columndblTravelHours = base.Columns["dblTravelHours"];
+                this.columnsStartTime = base.Columns["sStartTime"];
+                this.columnsEndTime = base.Columns["sEndTime"];
+                this.columnstrProviderID = base.Columns["strProviderID"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                // Rows are copied by position from the SELECT in ServiceCommon.addTechTravelTime, so the
+                // columns up to dblOverTimeHours keep the query's order.
+                this.columnlngKeyID = new global::System.Data.DataColumn("lngKeyID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnlngKeyID);
+                this.columnlngServiceTaskTechID = new global::System.Data.DataColumn("lngServiceTaskTechID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnlngServiceTaskTechID);
+                this.columndtmStartDate = new global::System.Data.DataColumn("dtmStartDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndtmStartDate);
+                this.columndblStartTime = new global::System.Data.DataColumn("dblStartTime", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndblStartTime);
+                this.columndtmEndDate = new global::System.Data.DataColumn("dtmEndDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndtmEndDate);
+                this.columndblEndTime = new global::System.Data.DataColumn("dblEndTime", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndblEndTime);
+                this.columndblOverTimeHours = new global::System.Data.DataColumn("dblOverTimeHours", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndblOverTimeHours);
+                this.columndblTravelHours = new global::System.Data.DataColumn("dblTravelHours", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndblTravelHours);
+                this.columnsStartTime = new global::System.Data.DataColumn("sStartTime", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnsStartTime);
+                this.columnsEndTime = new global::System.Data.DataColumn("sEndTime", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnsEndTime);
+                this.columnstrProviderID = new global::System.Data.DataColumn("strProviderID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnstrProviderID);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                DataSetServiceTechDetails ds = new DataSetServiceTechDetails();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "tblServiceTaskTravelDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if (xs.Contains(dsSchema.TargetNamespace)) {
+                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
+                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
+                    try {
+                        global::System.Xml.Schema.XmlSchema schema = null;
+                        dsSchema.Write(s1);
+                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
+                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
+                            s2.SetLength(0);
+                            schema.Write(s2);
+                            if ((s1.Length == s2.Length)) {
+                                s1.Position = 0;
+                                s2.Position = 0;
+                                for (; ((s1.Position != s1.Length) 
+                                            && (s1.ReadByte() == s2.ReadByte())); ) {
+                                    ;
+                                }
+                                if ((s1.Position == s1.Length)) {
+                                    return type;
+                                }
+                            }
+                        }
+                    }
+                    finally {
+                        if ((s1 != null)) {
+                            s1.Close();
+                        }
+                        if ((s2 != null)) {
+                            s2.Close();
+                        }
+                    }
+                }
+                xs.Add(dsSchema);
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class tblServiceTaskTravelRow : global::System.Data.DataRow {
+
+            private tblServiceTaskTravelDataTable tabletblServiceTaskTravel;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal tblServiceTaskTravelRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tabletblServiceTaskTravel = ((tblServiceTaskTravelDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int lngServiceTaskTechID {
+                get {
+                    try {
+                        return ((int)(this[this.tabletblServiceTaskTravel.lngServiceTaskTechIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'lngServiceTaskTechID\' in table \'tblServiceTaskTravel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTaskTravel.lngServiceTaskTechIDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime dtmStartDate {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tabletblServiceTaskTravel.dtmStartDateColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dtmStartDate\' in table \'tblServiceTaskTravel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTaskTravel.dtmStartDateColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblStartTime {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTaskTravel.dblStartTimeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblStartTime\' in table \'tblServiceTaskTravel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTaskTravel.dblStartTimeColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.DateTime dtmEndDate {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tabletblServiceTaskTravel.dtmEndDateColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dtmEndDate\' in table \'tblServiceTaskTravel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTaskTravel.dtmEndDateColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double dblEndTime {
+                get {
+                    try {
+                        return ((double)(this[this.tabletblServiceTaskTravel.dblEndTimeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'dblEndTime\' in table \'tblServiceTaskTravel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tabletblServiceTaskTravel.dblEndTimeColumn] = value;
+                }
+            }
         }
     }
 }

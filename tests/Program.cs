@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Npgsql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZenriLia.Tests
+{
+    /// <summary>
+    /// Makes the database from stubs/sqlserver/*.sql and tests/data/*.sql, and starts ZenriLia.exe
+    /// from the test's output folder (its install folder) as the calling application does.
+    /// </summary>
+    public static class Program
+    {
+        public const string Credentials = "User ID=zenrilia;Password=zenrilia";
+        public static readonly string InstallDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/";
+        public static readonly string Root = Path.GetFullPath(Path.Combine(InstallDir, "../../../.."));
+        public static readonly string Data = Path.Combine(Root, "tests", "data");
+        static bool made;
+
+        public static void MakeDatabase()
+        {
+            if (made) return;
+            using (var admin = new NpgsqlConnection("Host=localhost;Database=postgres;" + Npgsql(Credentials)))
+            {
+                admin.Open();
+                new NpgsqlCommand("DROP DATABASE IF EXISTS zenrilia", admin).ExecuteNonQuery();
+                new NpgsqlCommand("CREATE DATABASE zenrilia", admin).ExecuteNonQuery();
+            }
+            using (var conn = Open())
+            {
+                foreach (string file in Directory.GetFiles(Path.Combine(Root, "stubs", "sqlserver"), "*.sql").OrderBy(f => f)
+                    .Concat(Directory.GetFiles(Data, "*.sql").OrderBy(f => f)))
+                {
+                    new NpgsqlCommand(File.ReadAllText(file), conn).ExecuteNonQuery();
+                }
+                var paths = new NpgsqlCommand("UPDATE \"tblPreferencesDefaultReports\" SET \"sCRMReportPath_UNC\" = @reports; UPDATE \"tblOptions\" SET \"strLogFilePath\" = @log", conn);
+                paths.Parameters.AddWithValue("reports", Path.Combine(Data, "reports"));
+                paths.Parameters.AddWithValue("log", InstallDir + "Log\\");
+                paths.ExecuteNonQuery();
+            }
+            made = true;
+        }
+
+        public static NpgsqlConnection Open()
+        {
+            var conn = new NpgsqlConnection("Host=localhost;Database=zenrilia;" + Npgsql(Credentials));
+            conn.Open();
+            return conn;
+        }
+
+        static string Npgsql(string oleDb) => oleDb.Replace("User ID", "Username");
+
+        /// <summary>Runs ZenriLia.exe with the one argument line and returns what it printed.</summary>
+        public static string Run(string code, string document, string mode, string report, string printer = "", string user = "admin", string company = "Sample Company")
+        {
+            MakeDatabase();
+            string argument = string.Join("|||", code, document, mode, report, company, printer, user, Credentials);
+            return RunRaw(argument);
+        }
+
+        public static string RunRaw(string argument)
+        {
+            var start = new ProcessStartInfo("mono", $"\"{InstallDir}ZenriLia.exe\" \"{argument}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = InstallDir,
+            };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var process = Process.Start(start))
+            {
+                process.StandardInput.Close();
+                var error = process.StandardError.ReadToEndAsync();
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output + error.Result;
+            }
+        }
+
+        public static string Listening(string mode) =>
+            InstallDir + (mode == "print" ? "TempReportsPrint" : mode == "batch" ? "TempReportsBatch" : mode == "batchpdf" ? "TempReportsBatchPDF" : "TempReports") + "/";
+
+        /// <summary>Reads a data file that the program wrote into the listening folder.</summary>
+        public static XDocument Written(string mode, string fileName)
+        {
+            string path = Listening(mode) + fileName;
+            Assert.True(File.Exists(path), "not written: " + path);
+            return XDocument.Load(path);
+        }
+
+        /// <summary>The values of every element with this local name, in document order.</summary>
+        public static string[] Values(XDocument doc, string name) =>
+            doc.Descendants().Where(e => e.Name.LocalName == name).Select(e => e.Value).ToArray();
+
+        public static void Clean(string mode)
+        {
+            if (Directory.Exists(Listening(mode))) Directory.Delete(Listening(mode), true);
+        }
+    }
+}
