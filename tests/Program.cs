@@ -20,6 +20,8 @@ namespace ZenriLia.Tests
         public static readonly string InstallDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/";
         public static readonly string Root = Path.GetFullPath(Path.Combine(InstallDir, "../../../.."));
         public static readonly string Data = Path.Combine(Root, "tests", "data");
+        // The database that msclient.xml beside the exe names.
+        public static readonly string Database = XDocument.Load(InstallDir + "msclient.xml").Descendants("database").First().Value.Trim();
         static bool made;
 
         public static void MakeDatabase()
@@ -28,8 +30,8 @@ namespace ZenriLia.Tests
             using (var admin = new NpgsqlConnection("Host=localhost;Database=postgres;" + Npgsql(Credentials)))
             {
                 admin.Open();
-                new NpgsqlCommand("DROP DATABASE IF EXISTS zenrilia", admin).ExecuteNonQuery();
-                new NpgsqlCommand("CREATE DATABASE zenrilia", admin).ExecuteNonQuery();
+                new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{Database}\"", admin).ExecuteNonQuery();
+                new NpgsqlCommand($"CREATE DATABASE \"{Database}\"", admin).ExecuteNonQuery();
             }
             using (var conn = Open())
             {
@@ -48,7 +50,7 @@ namespace ZenriLia.Tests
 
         public static NpgsqlConnection Open()
         {
-            var conn = new NpgsqlConnection("Host=localhost;Database=zenrilia;" + Npgsql(Credentials));
+            var conn = new NpgsqlConnection($"Host=localhost;Database={Database};" + Npgsql(Credentials));
             conn.Open();
             return conn;
         }

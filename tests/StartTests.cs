@@ -14,7 +14,7 @@ namespace ZenriLia.Tests
             // In the test host, msclient.xml would be looked for beside the host, not the exe: the
             // exe's own start reads it in the tests below.
             Program.MakeDatabase();
-            db.ConnectionString = "Provider=SQLOLEDB;DRIVER=SQL Server;SERVER=localhost;Persist Security Info=True;DATABASE=zenrilia;" + Program.Credentials;
+            db.ConnectionString = "Provider=SQLOLEDB;DRIVER=SQL Server;SERVER=localhost;Persist Security Info=True;DATABASE=" + Program.Database + ";" + Program.Credentials;
             Assert.Equal("Blank.repx", db.getDataField2("SELECT sReportPath FROM tblReport WHERE lngID = 1"));
             Assert.Equal("Service you can count on", db.getDataField2("SELECT ServiceSlogan FROM tblOptions"));
             var error = Assert.Throws<Exception>(() => db.getDataField2("SELECT strName FROM tblNoSuchTable"));

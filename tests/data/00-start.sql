@@ -16,3 +16,9 @@ INSERT INTO "tblOptions" ("strLogFilePath", "ServiceSlogan") VALUES
 INSERT INTO "tblReport" ("lngID", "sReportPath", "FunctionName", "lngCategoryID", "ysnXMLDataset", "lngExtended") VALUES
     (2, 'Missing.repx', 'BLANK', 7, true, 0),
     (3, 'Audit.repx', 'AUDIT', 7, true, 0);
+
+-- One-row settings tables: each job's data file sets the columns it needs with UPDATE.
+INSERT INTO "tblPreferences" DEFAULT VALUES;
+INSERT INTO "tblPreferencesEmail" DEFAULT VALUES;
+INSERT INTO "tblPreferencesInvoiceAddress" DEFAULT VALUES;
+INSERT INTO "tblPreferencesPaging" DEFAULT VALUES;
