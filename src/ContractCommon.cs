@@ -184,7 +184,7 @@ namespace ZenriLia
                                 // is always the last row at this point.
                                 int rowNum = dsXML.tblServiceEquipmentContract.Count - 1;
                                 dsXML.tblServiceEquipmentContract[rowNum].CustomerRegionID = dr["strRegionID"].ToString();
-                                dsXML.tblServiceEquipmentContract[rowNum].CustomerRegionID = dr["strRegionName"].ToString();
+                                dsXML.tblServiceEquipmentContract[rowNum].CustomerRegionName = dr["strRegionName"].ToString();
                             }
                             dr.Close();
 

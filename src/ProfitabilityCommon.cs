@@ -562,8 +562,7 @@ namespace ZenriLia
                                 newRow["dblPartsSold"] = Convert.ToDouble(objRst["TotalPrice"]);
                                 newRow["dblOtherCharge"] = Convert.ToDouble(objRst["OtherCharges"]);
                                 newRow["sBillToID"] = sCustomerID;
-                                // Regular and periodic rows leave dblLaborBurden unset. The MIN in
-                                // the summary is taken only over rows that have it.
+                                newRow["dblLaborBurden"] = double.Parse(dsRecords.tblSettings[0].laborburden);
                                 dsXML.tblProfitability.AddtblProfitabilityRow(newRow);
 
                             }
@@ -599,6 +598,7 @@ namespace ZenriLia
                                 newRow["dblDiscount"] = Convert.ToDouble(objRst["dblDiscount"]);
                                 newRow["dblOtherCharge"] = Convert.ToDouble(objRst["dblOtherCharge"]);
                                 newRow["sBillToID"] = sCustomerID;
+                                newRow["dblLaborBurden"] = double.Parse(dsRecords.tblSettings[0].laborburden);
                                 dsXML.tblProfitability.AddtblProfitabilityRow(newRow);
                             }
                             objRst.Close();
@@ -687,8 +687,7 @@ namespace ZenriLia
                     newRow.dblDiscount = System.Convert.ToDouble(dsXML.tblProfitability.Compute("SUM(dblDiscount)", string.Format("lngSEID={0}", seID)));
                     newRow.dblExpenseCost = System.Convert.ToDouble(dsXML.tblProfitability.Compute("SUM(dblExpenseCost)", string.Format("lngSEID={0}", seID)));
                     newRow.dblExpensePrice = System.Convert.ToDouble(dsXML.tblProfitability.Compute("SUM(dblExpensePrice)", string.Format("lngSEID={0}", seID)));
-                    // Only service rows carry the burden, so the result comes from those rows
-                    // alone.
+                    // Every row carries the same labour burden value, so MIN returns that value.
                     newRow.dblLaborBurden = System.Convert.ToDouble(dsXML.tblProfitability.Compute("MIN(dblLaborBurden)", string.Format("lngSEID={0}", seID)));
                     newRow.dblLaborCost = System.Convert.ToDouble(dsXML.tblProfitability.Compute("SUM(dblLaborCost)", string.Format("lngSEID={0}", seID)));
                     newRow.dblLaborHours = System.Convert.ToDouble(dsXML.tblProfitability.Compute("SUM(dblLaborHours)", string.Format("lngSEID={0}", seID)));

@@ -231,7 +231,7 @@ namespace ZenriLia
                             Standard.doProcessReport(ysnXMLDataset);
                             break;
                         case "RO":
-                            ReturnOrderXML.doXML(sVar, true);
+                            ReturnOrderXML.doXML(sVar, ysnXMLDataset);
                             break;
                         case "PROF":
                             ProfitabilityXML.doXML(sVar, true);

@@ -1,7 +1,7 @@
 // Stand-in for System.Data.OleDb.OleDbCommand (see OleDbConnection.cs). The T-SQL text is handed
 // to PostgreSQL after the few rewrites that SQL can't teach it: [bracket] names and the names the
 // database knows are quoted in its spelling, TOP n becomes LIMIT n, the unit word of
-// DATEDIFF/DATEADD becomes a string, and ?/@name markers become positional parameters.
+// DATEDIFF/DATEADD/DATENAME becomes a string, and ?/@name markers become positional parameters.
 using System.Collections.Generic;
 using System.Text;
 using Npgsql;
@@ -124,7 +124,7 @@ namespace System.Data.OleDb
                         i = digits;
                         continue;
                     }
-                    if ((word.Equals("DATEDIFF", StringComparison.OrdinalIgnoreCase) || word.Equals("DATEADD", StringComparison.OrdinalIgnoreCase)) && call)
+                    if ((word.Equals("DATEDIFF", StringComparison.OrdinalIgnoreCase) || word.Equals("DATEADD", StringComparison.OrdinalIgnoreCase) || word.Equals("DATENAME", StringComparison.OrdinalIgnoreCase)) && call)
                     {
                         int unitStart = next + 1;
                         while (char.IsWhiteSpace(sql[unitStart])) unitStart++;

@@ -76,11 +76,11 @@ CREATE TABLE "tblBillTo" (
 );
 
 CREATE TABLE "tblCategory" (
-    "CategoryID" varchar(255),
+    "CategoryID" integer,
     "Comments" varchar(255),
     "Name" varchar(255),
-    "SortOrder" varchar(255),
-    "TrackUsage" varchar(255),
+    "SortOrder" integer,
+    "TrackUsage" boolean,
     "ysnServUnit" boolean
 );
 
@@ -93,7 +93,7 @@ CREATE TABLE "tblContract" (
 );
 
 CREATE TABLE "tblContractCategory" (
-    "CategoryID" varchar(255),
+    "CategoryID" integer,
     "ContractID" varchar(255),
     "dblUsageLimit" double precision
 );
@@ -165,18 +165,18 @@ CREATE TABLE "tblCurrency" (
 );
 
 CREATE TABLE "tblCustomers" (
-    "Active" varchar(255),
+    "Active" boolean,
     "Address1" varchar(255),
     "Address2" varchar(255),
     "City" varchar(255),
     "Comments" varchar(255),
     "CompanyName" varchar(255),
     "Country" varchar(255),
-    "CreditLimit" varchar(255),
+    "CreditLimit" numeric(19,4),
     "CustomerID" varchar(255),
     "dblLabourSurcharge" double precision,
     "dblTravelSurcharge" double precision,
-    "DiscountPercent" varchar(255),
+    "DiscountPercent" double precision,
     "dtmHeldDate" timestamp,
     "dtmStartDate" timestamp,
     "EMail" varchar(255),
@@ -190,8 +190,8 @@ CREATE TABLE "tblCustomers" (
     "lngPaymentTypeID" integer,
     "OtherPhone" varchar(255),
     "Phone" varchar(255),
-    "PriceID" varchar(255),
-    "QtyPricing" varchar(255),
+    "PriceID" integer,
+    "QtyPricing" boolean,
     "sCustomerPassword" varchar(255),
     "State" varchar(255),
     "strAttention" varchar(255),
@@ -202,7 +202,7 @@ CREATE TABLE "tblCustomers" (
     "strRegionID" varchar(255),
     "strSalesperson" varchar(255),
     "strWebsite" varchar(255),
-    "TaxGroupID" varchar(255),
+    "TaxGroupID" integer,
     "TypeofCustomer" varchar(255),
     "ysnCreditHold" boolean,
     "ysnExported" boolean,
@@ -252,8 +252,8 @@ CREATE TABLE "tblHoliday" (
 );
 
 CREATE TABLE "tblInventory" (
-    "CategoryID" varchar(255),
-    "Cost" varchar(255),
+    "CategoryID" integer,
+    "Cost" double precision,
     "dblContractYield" double precision,
     "dblLastCost" double precision,
     "dblQIS" double precision,
@@ -264,8 +264,8 @@ CREATE TABLE "tblInventory" (
     "lngMCMNID" integer,
     "lngTaxCategoryID" integer,
     "memComments" text,
-    "Retail" varchar(255),
-    "Serialized" varchar(255),
+    "Retail" double precision,
+    "Serialized" boolean,
     "SupplierID" varchar(255),
     "SupplierPartNumber" varchar(255),
     "UnitofMeasure" varchar(255),
@@ -292,7 +292,7 @@ CREATE TABLE "tblInventoryKitsDetail" (
 
 CREATE TABLE "tblInventorySerialized" (
     "Contact" varchar(255),
-    "Cost" varchar(255),
+    "Cost" double precision,
     "Customer" varchar(255),
     "DateReceived" timestamp,
     "ExpectedReturnDate" timestamp,
@@ -300,7 +300,7 @@ CREATE TABLE "tblInventorySerialized" (
     "KeyID" integer,
     "ManufacturerWarrantyEndDate" timestamp,
     "Representative" varchar(255),
-    "Retail" varchar(255),
+    "Retail" double precision,
     "RMAInternal" varchar(255),
     "RMAManufacturer" varchar(255),
     "SerialNumber" varchar(255),
@@ -320,9 +320,9 @@ CREATE TABLE "tblInventoryStockProf" (
     "ItemNumber" varchar(255),
     "KeyID" integer,
     "LastInventoryDate" timestamp,
-    "QuantityInStock" varchar(255),
-    "ReorderPoint" varchar(255),
-    "ReorderQuantity" varchar(255),
+    "QuantityInStock" double precision,
+    "ReorderPoint" double precision,
+    "ReorderQuantity" double precision,
     "strBinLocation" varchar(255),
     "WarehouseID" varchar(255)
 );
@@ -535,7 +535,25 @@ CREATE TABLE "tblInvoiceTaxDetail" (
 
 CREATE TABLE "tblLaborRate" (
     "LaborCode" varchar(255),
-    "lngID" integer
+    "lngID" integer,
+    "Min5" double precision,
+    "Min10" double precision,
+    "Min15" double precision,
+    "Min30" double precision,
+    "Min45" double precision,
+    "Min60" double precision,
+    "Next5" double precision,
+    "Next10" double precision,
+    "Next15" double precision,
+    "Next20" double precision,
+    "Next25" double precision,
+    "Next30" double precision,
+    "Next35" double precision,
+    "Next40" double precision,
+    "Next45" double precision,
+    "Next50" double precision,
+    "Next55" double precision,
+    "Next60" double precision
 );
 
 CREATE TABLE "tblLogError" (
@@ -589,7 +607,7 @@ CREATE TABLE "tblPaymentScheduleTypes" (
 
 CREATE TABLE "tblPaymentTerms" (
     "PaymentTerm" varchar(255),
-    "sngNumDays" varchar(255)
+    "sngNumDays" integer
 );
 
 CREATE TABLE "tblPaymentTypes" (
@@ -704,7 +722,9 @@ CREATE TABLE "tblPreferences" (
     "Street" varchar(255),
     "Suite" varchar(255),
     "ysnRateByTechnician" boolean,
-    "ysnTaxByLineItem" boolean
+    "ysnTaxByLineItem" boolean,
+    "City State Zip Code" varchar(255),
+    "Phone Number" varchar(255)
 );
 
 CREATE TABLE "tblPreferencesEmail" (
@@ -729,7 +749,59 @@ CREATE TABLE "tblPreferencesEmail" (
 );
 
 CREATE TABLE "tblPreferencesInvoiceAddress" (
-
+    "bConformStandard" boolean,
+    "sARContact" varchar(255),
+    "sPOContact" varchar(255),
+    "ysnARContact" boolean,
+    "ysnAddress1" boolean,
+    "ysnAddress2" boolean,
+    "ysnAttention" boolean,
+    "ysnBillingDept" boolean,
+    "ysnCity" boolean,
+    "ysnCountry" boolean,
+    "ysnCustomerID" boolean,
+    "ysnCustomerName" boolean,
+    "ysnEMail" boolean,
+    "ysnFax" boolean,
+    "ysnPOAddress1" boolean,
+    "ysnPOAddress2" boolean,
+    "ysnPOAttention" boolean,
+    "ysnPOCity" boolean,
+    "ysnPOContact" boolean,
+    "ysnPOCountry" boolean,
+    "ysnPOEMail" boolean,
+    "ysnPOFax" boolean,
+    "ysnPOPhone" boolean,
+    "ysnPOState" boolean,
+    "ysnPOStateShort" boolean,
+    "ysnPOSupplierCustomerNumber" boolean,
+    "ysnPOSupplierID" boolean,
+    "ysnPOSupplierName" boolean,
+    "ysnPOWarehouseAttention" boolean,
+    "ysnPOWarehouseID" boolean,
+    "ysnPOWarehouseName" boolean,
+    "ysnPOZipCode" boolean,
+    "ysnPhone" boolean,
+    "ysnReferenceDS" boolean,
+    "ysnReferenceWH" boolean,
+    "ysnRequester" boolean,
+    "ysnSBServiceSlogan" boolean,
+    "ysnState" boolean,
+    "ysnStateShort" boolean,
+    "ysnTaskAddress1" boolean,
+    "ysnTaskAddress2" boolean,
+    "ysnTaskCity" boolean,
+    "ysnTaskCountry" boolean,
+    "ysnTaskCustomerID" boolean,
+    "ysnTaskCustomerName" boolean,
+    "ysnTaskEMail" boolean,
+    "ysnTaskFax" boolean,
+    "ysnTaskPhone" boolean,
+    "ysnTaskServiceSlogan" boolean,
+    "ysnTaskState" boolean,
+    "ysnTaskStateShort" boolean,
+    "ysnTaskZipCode" boolean,
+    "ysnZipCode" boolean
 );
 
 CREATE TABLE "tblPreferencesPaging" (
@@ -797,7 +869,7 @@ CREATE TABLE "tblRequester" (
     "MiddleInitial" varchar(255),
     "Phone" varchar(255),
     "RequesterFax" varchar(255),
-    "RequesterID" varchar(255),
+    "RequesterID" integer,
     "RequesterOtherPhone" varchar(255),
     "RequesterPager" varchar(255),
     "strRequesterEmail" varchar(255),
@@ -1519,7 +1591,7 @@ CREATE TABLE "tblSuppliers" (
     "City" varchar(255),
     "Comments" varchar(255),
     "Country" varchar(255),
-    "CreditLimit" varchar(255),
+    "CreditLimit" numeric(19,4),
     "EMail" varchar(255),
     "Fax" varchar(255),
     "FedTaxID" varchar(255),
@@ -1550,21 +1622,21 @@ CREATE TABLE "tblTaxCategoryCode" (
 );
 
 CREATE TABLE "tblTaxDetail" (
-    "GroupID" varchar(255),
-    "TaxID" varchar(255)
+    "GroupID" integer,
+    "TaxID" integer
 );
 
 CREATE TABLE "tblTaxGroups" (
     "GroupCode" varchar(255),
     "GroupDescription" varchar(255),
-    "GroupID" varchar(255)
+    "GroupID" integer
 );
 
 CREATE TABLE "tblTaxList" (
     "Description" varchar(255),
     "TaxCode" varchar(255),
-    "TaxID" varchar(255),
-    "TaxRate" varchar(255)
+    "TaxID" integer,
+    "TaxRate" double precision
 );
 
 CREATE TABLE "tblTechnicianZone" (
@@ -1606,7 +1678,8 @@ CREATE TABLE "tblWarehouses" (
     "strReference" varchar(255),
     "WarehouseID" varchar(255),
     "WarehouseName" varchar(255),
-    "Zip" varchar(255)
+    "Zip" varchar(255),
+    "Zip/Postal Code" varchar(255)
 );
 
 CREATE TABLE "tblWeightKits" (
@@ -1632,4 +1705,9 @@ CREATE TABLE "tblWeightKitUOM" (
 CREATE TABLE "tblZone" (
     "strDescription" varchar(255),
     "strZoneID" varchar(255)
+);
+
+CREATE TABLE "Salesman" (
+    "Salesman" varchar(255),
+    "strEmail" varchar(255)
 );
