@@ -116,11 +116,14 @@ namespace ZenriLia
 					dBaseCharge = Convert.ToDouble(dataReader["dblBaseCharge"]);
 					sBillToID = dataReader["strBillToID_PB"].ToString();
 					string sTaxCategory = db.getDataField2($"SELECT tblContract.lngTaxCategoryID FROM tblContract WHERE tblContract.strContractID='{dataReader["strContractID"].ToString().Replace("'", "''")}'");
-					// An empty tax category leaves taxCategoryID at 0. Any other value is not
-					// parsed, so taxCategoryID stays 0 in every case here.
+					// An empty tax category leaves taxCategoryID at 0.
 					if (string.IsNullOrEmpty(sTaxCategory))
 					{
 						taxCategoryID = 0;
+					}
+					else
+					{
+						taxCategoryID = Convert.ToInt32(sTaxCategory);
 					}
 					// intPeriodBillingTaxGroup picks the tax group. 2 uses the bill-to customer
 					// and 0 uses the service department group from preferences. Any other value

@@ -752,7 +752,30 @@ namespace ZenriLia
 
         private static void addMSUsers(OleDbCommand dbCommand)
         {
+            String strSQL = "";
 
+            try
+            {
+                strSQL = "SELECT tblSecurityUserSettings.sUserName, tblSecurityUserSettings.sUserEmail FROM tblSecurityUserSettings WHERE (((tblSecurityUserSettings.sUserEmail) Is Not Null))";
+
+                OleDbDataReader drMS = db.getDataReader(dbCommand, strSQL);
+
+                while (drMS.Read())
+                {
+                    //pass the email recipient details to the index file
+                    Program.WriteToFile("<dtEmail>", Program.sSharedFileName + ".index");
+                    Program.WriteToFile(String.Format("<type>{0}</type>", "User"), Program.sSharedFileName + ".index");
+                    Program.WriteToFile(String.Format("<name>{0}</name>", Program.encodeText(db.checkEmpty(drMS["sUserName"].ToString()))), Program.sSharedFileName + ".index");
+                    Program.WriteToFile(String.Format("<email>{0}</email>", Program.encodeText(db.checkEmpty(drMS["sUserEmail"].ToString()))), Program.sSharedFileName + ".index");
+                    Program.WriteToFile("</dtEmail>", Program.sSharedFileName + ".index");
+                }
+
+                drMS.Close();
+            }
+            catch (Exception e)
+            {
+                throw new Exception(String.Format("EmailRecipients.addMSUsers(): {0}", e.Message));
+            }
         }
 
         /// <summary>

@@ -221,8 +221,37 @@ namespace ZenriLia
 
         }
 
+        /// <summary>
+        /// Writes the client error log (tblLogError) of every user dated between the start and end
+        /// dates in tblSettings to the shared XML file, mapped as doXML_WithFilters maps it, with
+        /// the date header of doXML_NoFilter. lngExtendedCheck is not read.
+        /// </summary>
         public static void readXML_NoFilter(DataSetStandardReport dsRecords, int lngExtendedCheck)
         {
+            DataSetErrorLog dsResults = new DataSetErrorLog();
+            OleDbConnection dbConn = new OleDbConnection(db.ConnectionString);
+            dbConn.Open();
+            OleDbDataReader dataReader = db.getDataReader(new OleDbCommand("", dbConn), string.Format("SELECT tblLogError.lngKeyID, tblLogError.dtmTime, tblLogError.strUserName, tblLogError.strInformation, tblLogError.strMessage, tblLogError.strMisc FROM tblLogError WHERE (tblLogError.dtmTime Between '{0}' And '{1}') ORDER BY lngKeyID"
+                , Convert.ToDateTime(dsRecords.tblSettings[0].startdate).ToString("yyyy-MM-dd")
+                , Convert.ToDateTime(dsRecords.tblSettings[0].enddate).ToString("yyyy-MM-dd")));
+            while (dataReader.Read())
+            {
+                DataSetErrorLog.ErrorLogRow newRow = dsResults.ErrorLog.NewErrorLogRow();
+                newRow["KeyID"] = Convert.ToInt32(dataReader["lngKeyID"]);
+                newRow["Date"] = Convert.ToDateTime(dataReader["dtmTime"]);
+                newRow["UserName"] = dataReader["strUserName"].ToString();
+                newRow["ObjectType"] = dataReader["strInformation"].ToString();
+                newRow["ObjectName"] = dataReader["strMessage"].ToString();
+                newRow["ErrorMessage"] = dataReader["strMisc"].ToString();
+                dsResults.ErrorLog.AddErrorLogRow(newRow);
+            }
+            dataReader.Close();
+            DataSetErrorLog.tblMiscellaneousRow misc = dsResults.tblMiscellaneous.NewtblMiscellaneousRow();
+            misc[1] = Convert.ToDateTime(dsRecords.tblSettings[0].startdate);
+            misc[2] = Convert.ToDateTime(dsRecords.tblSettings[0].enddate);
+            dsResults.tblMiscellaneous.AddtblMiscellaneousRow(misc);
+            dsResults.WriteXml(string.Format("{0}{1}.xml", Program.sListeningFolder + "\\", Program.sSharedFileName), XmlWriteMode.WriteSchema);
+            dbConn.Dispose();
         }
 
         /// <summary>

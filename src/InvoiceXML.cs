@@ -126,8 +126,8 @@ namespace ZenriLia
 						
 						if(!string.IsNullOrEmpty(dr["lngSECID"].ToString()) && sInvoiceType=="PB")
 						{
-							sSQL2=string.Format("SELECT tblContract.ysnIgnorePBs, tblServiceEquipmentContract.memServiceContractText, tblContract.strDescription, tblContract.strContractID FROM tblContract INNER JOIN tblServiceEquipmentContract ON tblContract.strContractID = tblServiceEquipmentContract.strContractID WHERE (((tblServiceEquipmentContract.lngSECID)={0}))", dr["lngSECID"]);
-							OleDbDataReader dr2=db.getDataReader(dbComm2,sSQL2);
+							sSQL=string.Format("SELECT tblContract.ysnIgnorePBs, tblServiceEquipmentContract.memServiceContractText, tblContract.strDescription, tblContract.strContractID FROM tblContract INNER JOIN tblServiceEquipmentContract ON tblContract.strContractID = tblServiceEquipmentContract.strContractID WHERE (((tblServiceEquipmentContract.lngSECID)={0}))", dr["lngSECID"]);
+							OleDbDataReader dr2=db.getDataReader(dbComm2,sSQL);
 							dr2.Read();
 							tblRow["ContractTemplate"]=dr2["strDescription"].ToString();
 							tblRow["ContractTemplateID"]=dr2["strContractID"].ToString();
@@ -1182,7 +1182,7 @@ namespace ZenriLia
 
 			if(ysnXMLDataset==false)
 			{
-				doDB(strInvoiceNumber, ysnIsBatch);
+				doDBConsolidated(sConsolidatedID, ysnIsBatch);
 			}
 			else
 			{
@@ -1633,7 +1633,7 @@ namespace ZenriLia
 
 			if(ysnXMLDataset==false)
 			{
-				doDB(strInvoiceNumber, ysnIsBatch);
+				doDBConsolidated(sConsolidatedID, ysnIsBatch);
 			}
 			else
 			{

@@ -100,12 +100,9 @@ namespace ZenriLia
                         dCurrencyRate = Convert.ToDouble(dReader["dblExchangeRate"].ToString());
 
                         //update PO currency symbol
-                        var rowUpdate = dsRequisition.tblPO.Select("");
+                        var rowUpdate = dsRequisition.tblPO.Select(string.Format("strPONumber='{0}'", SqlText(sLinkID)));
                         if (rowUpdate.Length > 0)
                         {
-                            // Select("") returns every tblPO row, so only the first one ever gets
-                            // the currency. With several records in the filter, later POs keep
-                            // their defaults.
                             rowUpdate[0].SetField("CurrencySymbol", sCurrencySymbol);
                             rowUpdate[0].SetField("CurrencyRate", dCurrencyRate);
                         }

@@ -68,20 +68,20 @@ namespace ZenriLia
                     if (!Convert.ToBoolean(dr["ysnConsolidated"]))
                     {
                         // The term allowance takes precedence over the interval one; if both are
-                        // zero or below, the included clicks stay 0. A missing record reads as
-                        // DBNull, which Convert.ToInt32 turns into 0.
-                        if (Convert.ToInt32(dr["lngClicksIncludedTerm"]) > 0)
+                        // zero or below, or the record is missing (DBNull), the included clicks
+                        // stay 0.
+                        if ((dr["lngClicksIncludedTerm"] as int? ?? 0) > 0)
                             lngClicksTermValue = Convert.ToInt32(dr["lngClicksIncludedTerm"]);
-                        else if (Convert.ToInt32(dr["lngClicksIncludedInterval"]) > 0)
+                        else if ((dr["lngClicksIncludedInterval"] as int? ?? 0) > 0)
                             lngClicksTermValue = Convert.ToInt32(dr["lngClicksIncludedInterval"]);
                     }
                     else
                     {
                         // Consolidated meters take their allowance from the consolidated group's
                         // included record instead of the meter's own.
-                        if (Convert.ToInt32(dr["ConClickInclTerm"]) > 0)
+                        if ((dr["ConClickInclTerm"] as int? ?? 0) > 0)
                             lngClicksTermValue = Convert.ToInt32(dr["ConClickInclTerm"]);
-                        else if (Convert.ToInt32(dr["ConClickInclInterval"]) > 0)
+                        else if ((dr["ConClickInclInterval"] as int? ?? 0) > 0)
                             lngClicksTermValue = Convert.ToInt32(dr["ConClickInclInterval"]);
                     }
 

@@ -326,9 +326,9 @@ namespace ZenriLia
 
               case Enumerations.StatusTypeEnum.Task_All:
                 // Adds only the closing parenthesis owed by the date clause. With no date clause
-                // this leaves " )", which becomes ")  " once the group-by is added and is cleared
+                // this leaves ")", which becomes ")  " once the group-by is added and is cleared
                 // further down.
-                sqlWhere = sqlWhere + " )";
+                sqlWhere = sqlWhere + ")";
                 break;
 
               case Enumerations.StatusTypeEnum.Invoice_Printed:

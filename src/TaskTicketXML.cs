@@ -714,6 +714,7 @@ namespace ZenriLia
             try
             {
                 db.ConnectionString = ConnectionString;
+                Program.sCompanyName = CompanyName;
                 Program.getPaths();
 
                 db.setDatabaseType(ConnectionString);

@@ -1,7 +1,8 @@
 // Stand-in for System.Data.OleDb.OleDbCommand (see OleDbConnection.cs). The T-SQL text is handed
 // to PostgreSQL after the few rewrites that SQL can't teach it: [bracket] names and the names the
 // database knows are quoted in its spelling, TOP n becomes LIMIT n, the unit word of
-// DATEDIFF/DATEADD/DATENAME becomes a string, and ?/@name markers become positional parameters.
+// DATEDIFF/DATEADD/DATENAME becomes a string, ?/@name markers become positional parameters, and
+// a Jet #date# literal becomes a quoted one.
 using System.Collections.Generic;
 using System.Text;
 using Npgsql;
@@ -89,6 +90,14 @@ namespace System.Data.OleDb
                     int end = i + 1;
                     while (end < sql.Length && (sql[end] != '\'' || (end + 1 < sql.Length && sql[end + 1] == '\'' && ++end > 0))) end++;
                     result.Append(sql, i, Math.Min(end + 1, sql.Length) - i);
+                    i = end + 1;
+                    continue;
+                }
+                if (c == '#')
+                {
+                    // A Jet date literal #...# becomes a string literal that PostgreSQL casts.
+                    int end = sql.IndexOf('#', i + 1);
+                    result.Append('\'').Append(sql, i + 1, end - i - 1).Append('\'');
                     i = end + 1;
                     continue;
                 }

@@ -38,14 +38,18 @@ namespace System.Data.OleDb
                 string file = Convert.ToString(oleDb["Data Source"]).Replace('\\', '/');
                 builder.Host = "localhost";
                 builder.Database = IO.Path.GetFileNameWithoutExtension(file);
+                // A Jet User ID and Password belong to the Jet workgroup file: the PostgreSQL role
+                // comes from the environment, as libpq takes it (PGUSER, PGPASSWORD).
+                builder.Username = Environment.GetEnvironmentVariable("PGUSER");
+                builder.Password = Environment.GetEnvironmentVariable("PGPASSWORD");
             }
             else
             {
                 builder.Host = Convert.ToString(oleDb["SERVER"]);
                 builder.Database = Convert.ToString(oleDb["DATABASE"]);
+                if (oleDb.ContainsKey("User ID")) builder.Username = Convert.ToString(oleDb["User ID"]);
+                if (oleDb.ContainsKey("Password")) builder.Password = Convert.ToString(oleDb["Password"]);
             }
-            if (oleDb.ContainsKey("User ID")) builder.Username = Convert.ToString(oleDb["User ID"]);
-            if (oleDb.ContainsKey("Password")) builder.Password = Convert.ToString(oleDb["Password"]);
             Npgsql = new NpgsqlConnection(builder.ConnectionString);
             Npgsql.Open();
             lock (catalogs)
