@@ -39,10 +39,10 @@ CREATE TABLE "tblPreferencesDefaultReports" (
 );
 
 CREATE TABLE "tblOptions" (
-    "BeginWorkDay" varchar(255),
-    "BeginWorkWeek" varchar(255),
-    "EndWorkDay" varchar(255),
-    "EndWorkWeek" varchar(255),
+    "BeginWorkDay" timestamp,
+    "BeginWorkWeek" smallint,
+    "EndWorkDay" timestamp,
+    "EndWorkWeek" smallint,
     "intCPCDecimals" integer,
     "memSECHeader" text,
     "memWarrantyText" text,
@@ -105,14 +105,14 @@ CREATE TABLE "tblCreditMemo" (
     "dblTax" double precision,
     "dtmDate" timestamp,
     "dtmLastModified" timestamp,
-    "lBillToID" varchar(255),
+    "lBillToID" integer,
     "lngCurrencyID" integer,
     "lngID" integer,
     "lngRefundTermID" integer,
     "lngRequesterID" integer,
     "lngSalesmanKeyID" integer,
     "lngWarehouseID" integer,
-    "lShipToID" varchar(255),
+    "lShipToID" integer,
     "memComments" text,
     "sLastModifiedUser" varchar(255),
     "strCreditNumber" varchar(255),
@@ -141,7 +141,8 @@ CREATE TABLE "tblCreditMemoLineItem" (
     "strItemNumber" varchar(255),
     "strSerialNumber" varchar(255),
     "strUnit" varchar(255),
-    "ysnSerialized" boolean
+    "ysnSerialized" boolean,
+    "ysnOC" boolean
 );
 
 CREATE TABLE "tblCreditMemoLineItemDiscount" (
@@ -328,12 +329,12 @@ CREATE TABLE "tblInventoryStockProf" (
 );
 
 CREATE TABLE "tblInvoice" (
-    "dblDiscount" double precision,
+    "dblDiscount" numeric(19,4),
     "dblExchangeRate" double precision,
-    "dblExpense" double precision,
-    "dblOC" double precision,
-    "dblSubTotal" double precision,
-    "dblTax" double precision,
+    "dblExpense" numeric(19,4),
+    "dblOC" numeric(19,4),
+    "dblSubTotal" numeric(19,4),
+    "dblTax" numeric(19,4),
     "dtmDate" timestamp,
     "dtmLastModified" timestamp,
     "intProjectInvoiceType" integer,
@@ -818,8 +819,8 @@ CREATE TABLE "tblPreferencesPaging" (
 
 CREATE TABLE "tblPriorityCodes" (
     "PriorityDescription" varchar(255),
-    "PriorityID" varchar(255),
-    "StdCompletion" varchar(255)
+    "PriorityID" integer,
+    "StdCompletion" double precision
 );
 
 CREATE TABLE "tblProviders" (
@@ -828,7 +829,17 @@ CREATE TABLE "tblProviders" (
     "ProviderName" varchar(255),
     "sPosition" varchar(255),
     "strEmail" varchar(255),
-    "strZoneID" varchar(255)
+    "strZoneID" varchar(255),
+    "ProviderPhone" varchar(255),
+    "ProviderLogin" varchar(255),
+    "ProviderPassword" varchar(255),
+    "Active" boolean,
+    "strPagerPIN" varchar(255),
+    "lngLengthOfPage" integer,
+    "ysnWebAdmin" boolean,
+    "dblMileageCost" double precision,
+    "WarehouseID" varchar(255),
+    "sPIN" varchar(255)
 );
 
 CREATE TABLE "tblProvidersTimeOff" (
@@ -1218,7 +1229,6 @@ CREATE TABLE "tblServiceEquipmentContractBilling" (
     "dtmBillingStart" timestamp,
     "dtmDateofBill" timestamp,
     "lngSECID" integer,
-    "OVER" varchar(255),
     "strInvoiceNumber" varchar(255)
 );
 
@@ -1536,7 +1546,11 @@ CREATE TABLE "tblServiceTaskTech" (
     "lngServiceTaskTechID" integer,
     "strProviderID" varchar(255),
     "ysnCalculateMileage" boolean,
-    "ysnWebClosed" boolean
+    "ysnWebClosed" boolean,
+    "lLabourRateID" integer,
+    "lLabourOTRateID" integer,
+    "lTravelRateID" integer,
+    "lTravelOTRateID" integer
 );
 
 CREATE TABLE "tblServiceTaskTravel" (
@@ -1652,7 +1666,17 @@ CREATE TABLE "tblTransactionTypes" (
 
 CREATE TABLE "tblUserFields" (
     "intSystemAreaID" integer,
-    "sRecordLinkID" varchar(255)
+    "sRecordLinkID" varchar(255),
+    "sFieldValue1" varchar(255),
+    "sFieldValue2" varchar(255),
+    "sFieldValue3" varchar(255),
+    "sFieldValue4" varchar(255),
+    "sFieldValue5" varchar(255),
+    "sFieldValue6" varchar(255),
+    "sFieldValue7" varchar(255),
+    "sFieldValue8" varchar(255),
+    "sFieldValue9" varchar(255),
+    "sFieldValue10" varchar(255)
 );
 
 CREATE TABLE "tblUserTables" (
@@ -1689,7 +1713,7 @@ CREATE TABLE "tblWeightKits" (
     "dtmCalibrationDue" timestamp,
     "dWeightAmount" double precision,
     "lngID" integer,
-    "lWeightKitUOM" varchar(255),
+    "lWeightKitUOM" integer,
     "memDescription" text,
     "strKitNumber" varchar(255),
     "strNISTNumber" varchar(255),
@@ -1709,5 +1733,6 @@ CREATE TABLE "tblZone" (
 
 CREATE TABLE "Salesman" (
     "Salesman" varchar(255),
-    "strEmail" varchar(255)
+    "strEmail" varchar(255),
+    "SalesmanKeyID" integer
 );

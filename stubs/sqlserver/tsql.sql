@@ -34,3 +34,12 @@ CREATE FUNCTION dateadd(text, integer, timestamp) RETURNS timestamp AS 'SELECT $
 
 -- IIF(condition, then, else)
 CREATE FUNCTION iif(boolean, anyelement, anyelement) RETURNS anyelement AS 'SELECT CASE WHEN $1 THEN $2 ELSE $3 END' LANGUAGE sql IMMUTABLE;
+
+-- DATENAME(month, date): the English month name (the stand-in passes the unit as a string).
+CREATE FUNCTION datename(text, timestamp) RETURNS text AS $$
+    SELECT CASE lower($1)
+        WHEN 'month' THEN trim(to_char($2, 'FMMonth'))
+        WHEN 'weekday' THEN trim(to_char($2, 'FMDay'))
+        ELSE CAST(date_part($1, $2) AS integer)::text
+    END
+$$ LANGUAGE sql IMMUTABLE;
