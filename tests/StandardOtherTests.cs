@@ -194,28 +194,32 @@ namespace ZenriLia.Tests
         }
 
         [Fact]
-        public void The_inventory_dashboard_writes_every_item_beside_the_assembly()
+        public void The_dashboards_write_every_started_task_and_every_item_beside_the_assembly()
         {
-            // As another program calls it: only db.ConnectionString can be set from outside. The file
-            // goes to the assembly's folder, which the code derives as a path relative to the
+            // As another program calls them: only db.ConnectionString can be set from outside. The
+            // files go to the assembly's folder, which the code derives as a path relative to the
             // current folder once "file:/" is cut from its location.
             Program.MakeDatabase();
             db.ConnectionString = "Provider=SQLOLEDB;SERVER=localhost;DATABASE=" + Program.Database + ";" + Program.Credentials;
-            string file = Program.InstallDir + "dashboardInventory.xml";
-            File.Delete(file);
+            File.Delete(Program.InstallDir + "dashboardService.xml");
+            File.Delete(Program.InstallDir + "dashboardInventory.xml");
             string current = Environment.CurrentDirectory;
             try
             {
                 Environment.CurrentDirectory = "/";
+                Dasboard.getServiceTechDetails();
                 Dasboard.getInventoryDetails();
             }
             finally
             {
                 Environment.CurrentDirectory = current;
             }
-            var doc = XDocument.Load(file);
-            Assert.Contains("OT-TONER", Column(doc, "tblInventory", "ItemNumber"));
-            Assert.Contains("OT-DRUM", Column(doc, "tblInventory", "ItemNumber"));
+            var service = XDocument.Load(Program.InstallDir + "dashboardService.xml");
+            Assert.Contains("SV7001-1", Column(service, "tblServiceTask", "strServiceTaskNumber"));
+            Assert.Contains("SV7002-1", Column(service, "tblServiceTask", "strServiceTaskNumber"));
+            var inventory = XDocument.Load(Program.InstallDir + "dashboardInventory.xml");
+            Assert.Contains("OT-TONER", Column(inventory, "tblInventory", "ItemNumber"));
+            Assert.Contains("OT-DRUM", Column(inventory, "tblInventory", "ItemNumber"));
         }
     }
 }

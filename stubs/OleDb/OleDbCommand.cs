@@ -2,7 +2,7 @@
 // to PostgreSQL after the few rewrites that SQL can't teach it: [bracket] names and the names the
 // database knows are quoted in its spelling, TOP n becomes LIMIT n, the unit word of
 // DATEDIFF/DATEADD/DATENAME becomes a string, ?/@name markers become positional parameters, and
-// a Jet #date# literal becomes a quoted one.
+// a Jet #date# literal becomes a quoted one; an explicit ASC/DESC keeps SQL Server's place for NULLs.
 using System.Collections.Generic;
 using System.Text;
 using Npgsql;
@@ -152,6 +152,9 @@ namespace System.Data.OleDb
                     else
                     {
                         result.Append(word);
+                        // SQL Server sorts NULLs first in ascending order and last in descending.
+                        if (word.Equals("DESC", StringComparison.OrdinalIgnoreCase)) result.Append(" NULLS LAST");
+                        if (word.Equals("ASC", StringComparison.OrdinalIgnoreCase)) result.Append(" NULLS FIRST");
                     }
                     previous = word;
                     continue;
