@@ -231,9 +231,10 @@ namespace ZenriLia
             DataSetErrorLog dsResults = new DataSetErrorLog();
             OleDbConnection dbConn = new OleDbConnection(db.ConnectionString);
             dbConn.Open();
-            OleDbDataReader dataReader = db.getDataReader(new OleDbCommand("", dbConn), string.Format("SELECT tblLogError.lngKeyID, tblLogError.dtmTime, tblLogError.strUserName, tblLogError.strInformation, tblLogError.strMessage, tblLogError.strMisc FROM tblLogError WHERE (tblLogError.dtmTime Between '{0}' And '{1}') ORDER BY lngKeyID"
-                , Convert.ToDateTime(dsRecords.tblSettings[0].startdate).ToString("yyyy-MM-dd")
-                , Convert.ToDateTime(dsRecords.tblSettings[0].enddate).ToString("yyyy-MM-dd")));
+            OleDbCommand dbCommand = new OleDbCommand("", dbConn);
+            dbCommand.Parameters.Add(new OleDbParameter("pStartDate", OleDbType.Date) { Value = Convert.ToDateTime(dsRecords.tblSettings[0].startdate).Date });
+            dbCommand.Parameters.Add(new OleDbParameter("pEndDate", OleDbType.Date) { Value = Convert.ToDateTime(dsRecords.tblSettings[0].enddate).Date });
+            OleDbDataReader dataReader = db.getDataReader(dbCommand, "SELECT tblLogError.lngKeyID, tblLogError.dtmTime, tblLogError.strUserName, tblLogError.strInformation, tblLogError.strMessage, tblLogError.strMisc FROM tblLogError WHERE (tblLogError.dtmTime Between ? And ?) ORDER BY lngKeyID");
             while (dataReader.Read())
             {
                 DataSetErrorLog.ErrorLogRow newRow = dsResults.ErrorLog.NewErrorLogRow();
