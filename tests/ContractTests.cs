@@ -12,9 +12,6 @@ namespace ZenriLia.Tests
     public class ContractTests
     {
         /// <summary>The values of one column in every row of one table of a written DataSet.</summary>
-        static string[] Column(XDocument doc, string table, string column) =>
-            doc.Root.Elements().Where(e => e.Name.LocalName == table)
-                .Select(row => row.Elements().FirstOrDefault(e => e.Name.LocalName == column)?.Value).ToArray();
 
         /// <summary>Sets one integer column of tblPreferences and returns its value before.</summary>
         static int Preference(string column, int value)
@@ -49,23 +46,23 @@ namespace ZenriLia.Tests
             Assert.Contains("ReportsXML stand-in: mode=viewer", output);
             Assert.True(File.Exists(Program.Listening("viewer") + "Contract-3001.repx"));
             var doc = Program.Written("viewer", "Contract-3001.xml");
-            Assert.Equal(new[] { "Parts,Labour" }, Column(doc, "tblContract", "strParts"));
-            Assert.Equal(new[] { "30" }, Column(doc, "tblContract", "dblOtherCharge"));
-            Assert.Equal(new[] { "90" }, Column(doc, "tblContract", "dblOneTimeCharge"));
-            Assert.Equal(new[] { "2" }, Column(doc, "tblContract", "NumberOfBillings"));
-            Assert.Equal(new[] { "10/Term" }, Column(doc, "tblContract", "LabourHoursIncludedText"));
-            Assert.Equal(new[] { "4/Interval" }, Column(doc, "tblContract", "TravelHoursIncludedText"));
+            Assert.Equal(new[] { "Parts,Labour" }, Program.Column(doc, "tblContract", "strParts"));
+            Assert.Equal(new[] { "30" }, Program.Column(doc, "tblContract", "dblOtherCharge"));
+            Assert.Equal(new[] { "90" }, Program.Column(doc, "tblContract", "dblOneTimeCharge"));
+            Assert.Equal(new[] { "2" }, Program.Column(doc, "tblContract", "NumberOfBillings"));
+            Assert.Equal(new[] { "10/Term" }, Program.Column(doc, "tblContract", "LabourHoursIncludedText"));
+            Assert.Equal(new[] { "4/Interval" }, Program.Column(doc, "tblContract", "TravelHoursIncludedText"));
             // ((15 + 5 + 0 + 30) * 2 billings + 90) * 12% + (12 + 1.25) * 2 billings
-            Assert.Equal(49.3, double.Parse(Column(doc, "tblContract", "dblTax")[0]), 6);
-            Assert.Equal(new[] { "SEC-C1", "SEC-C2" }, Column(doc, "tblLocation", "strCustomerID"));
-            Assert.Equal(new[] { "SEC Head Office", "SEC Branch" }, Column(doc, "tblLocation", "strAddress").Select(a => a.Split('\r', '\n')[0]));
-            Assert.Equal(new[] { "100", "25" }, Column(doc, "tblEquipment", "dblEquipmentValue"));
-            Assert.Equal(new[] { "Every 90 days", "None" }, Column(doc, "tblEquipment", "strPMAttach"));
-            Assert.Equal(new[] { "12", "1.25" }, Column(doc, "tblEquipment", "dblTax"));
-            Assert.Equal(new[] { "12000", "0" }, Column(doc, "tblMeter", "lngClicksIncludedTerm"));
-            Assert.Equal(new[] { "Included", "Band 1", "Band 2", "Overage", "Overage" }, Column(doc, "tblSummaryMeter", "strLevelName"));
-            Assert.Equal(new[] { "0", "1001", "0", "5001", "2001" }, Column(doc, "tblSummaryMeter", "strFrom"));
-            Assert.Equal(new[] { "SEC North" }, Column(doc, "tblMiscellaneous", "strRegionName"));
+            Assert.Equal(49.3, double.Parse(Program.Column(doc, "tblContract", "dblTax")[0]), 6);
+            Assert.Equal(new[] { "SEC-C1", "SEC-C2" }, Program.Column(doc, "tblLocation", "strCustomerID"));
+            Assert.Equal(new[] { "SEC Head Office", "SEC Branch" }, Program.Column(doc, "tblLocation", "strAddress").Select(a => a.Split('\r', '\n')[0]));
+            Assert.Equal(new[] { "100", "25" }, Program.Column(doc, "tblEquipment", "dblEquipmentValue"));
+            Assert.Equal(new[] { "Every 90 days", "None" }, Program.Column(doc, "tblEquipment", "strPMAttach"));
+            Assert.Equal(new[] { "12", "1.25" }, Program.Column(doc, "tblEquipment", "dblTax"));
+            Assert.Equal(new[] { "12000", "0" }, Program.Column(doc, "tblMeter", "lngClicksIncludedTerm"));
+            Assert.Equal(new[] { "Included", "Band 1", "Band 2", "Overage", "Overage" }, Program.Column(doc, "tblSummaryMeter", "strLevelName"));
+            Assert.Equal(new[] { "0", "1001", "0", "5001", "2001" }, Program.Column(doc, "tblSummaryMeter", "strFrom"));
+            Assert.Equal(new[] { "SEC North" }, Program.Column(doc, "tblMiscellaneous", "strRegionName"));
         }
 
         [Fact]
@@ -79,13 +76,13 @@ namespace ZenriLia.Tests
                 Clean("print");
                 Program.Run("SEC", "3001", "print", "Contract.repx");
                 var doc = Program.Written("print", "Contract-3001.xml");
-                Assert.Equal(60, double.Parse(Column(doc, "tblContract", "dblTax")[0]), 6);
-                Assert.Equal(new string[] { null, null }, Column(doc, "tblEquipment", "dblTax"));
+                Assert.Equal(60, double.Parse(Program.Column(doc, "tblContract", "dblTax")[0]), 6);
+                Assert.Equal(new string[] { null, null }, Program.Column(doc, "tblEquipment", "dblTax"));
                 PeriodBillingTaxGroup(0);
                 Clean("print");
                 Program.Run("SEC", "3001", "print", "Contract.repx");
                 doc = Program.Written("print", "Contract-3001.xml");
-                Assert.Equal(144, double.Parse(Column(doc, "tblContract", "dblTax")[0]), 6);
+                Assert.Equal(144, double.Parse(Program.Column(doc, "tblContract", "dblTax")[0]), 6);
             }
             finally
             {
@@ -107,16 +104,16 @@ namespace ZenriLia.Tests
             Assert.Equal(new[] { "Print", "Email" }, Program.Values(index, "saction"));
             Assert.Equal(new[] { "", "sec-billing@example.com" }, Program.Values(index, "p01"));
             Assert.True(File.Exists(Program.Listening("batch") + "Contract-3002.repx"));
-            Assert.Equal(new[] { "3001" }, Column(Program.Written("batch", "Contract-3001.xml"), "tblContract", "lngSECID"));
+            Assert.Equal(new[] { "3001" }, Program.Column(Program.Written("batch", "Contract-3001.xml"), "tblContract", "lngSECID"));
             // Contract 3002: not metered, never billed, zone surcharge, no other charges.
             var doc = Program.Written("batch", "Contract-3002.xml");
-            Assert.Equal(new[] { "N/A" }, Column(doc, "tblContract", "strBillingIntervalMeter"));
-            Assert.Equal(new[] { "N/A" }, Column(doc, "tblContract", "strBillingIntervalPeriod"));
-            Assert.Equal(new[] { "0" }, Column(doc, "tblContract", "NumberOfBillings"));
-            Assert.Equal(new[] { "NONE" }, Column(doc, "tblContract", "LabourHoursIncludedText"));
-            Assert.Equal(new[] { "ALL" }, Column(doc, "tblContract", "TravelHoursIncludedText"));
-            Assert.Matches(@"^Zone -: \D*8\.00$", Column(doc, "tblContract", "TravelSurchargeText")[0]);
-            Assert.Equal(new[] { "SEC-SN3" }, Column(doc, "tblEquipment", "strSerialNumber"));
+            Assert.Equal(new[] { "N/A" }, Program.Column(doc, "tblContract", "strBillingIntervalMeter"));
+            Assert.Equal(new[] { "N/A" }, Program.Column(doc, "tblContract", "strBillingIntervalPeriod"));
+            Assert.Equal(new[] { "0" }, Program.Column(doc, "tblContract", "NumberOfBillings"));
+            Assert.Equal(new[] { "NONE" }, Program.Column(doc, "tblContract", "LabourHoursIncludedText"));
+            Assert.Equal(new[] { "ALL" }, Program.Column(doc, "tblContract", "TravelHoursIncludedText"));
+            Assert.Matches(@"^Zone -: \D*8\.00$", Program.Column(doc, "tblContract", "TravelSurchargeText")[0]);
+            Assert.Equal(new[] { "SEC-SN3" }, Program.Column(doc, "tblEquipment", "strSerialNumber"));
         }
 
         [Fact]

@@ -15,10 +15,10 @@ namespace ZenriLia.Tests
             Assert.Contains("ReportsXML stand-in: mode=viewer", output);
             Assert.True(File.Exists(Program.Listening("viewer") + "OTErrors-1.repx"));
             var doc = Program.Written("viewer", "OTErrors-1.xml");
-            Assert.Equal(new[] { "9002", "9003" }, StandardOtherTests.Column(doc, "ErrorLog", "KeyID"));
-            Assert.Equal(new[] { "Invoice", "Posting" }, StandardOtherTests.Column(doc, "ErrorLog", "ObjectType"));
-            Assert.Equal(new[] { "OT printer offline", "OT period closed" }, StandardOtherTests.Column(doc, "ErrorLog", "ObjectName"));
-            Assert.StartsWith("2001-02-05T09:00:00", StandardOtherTests.Column(doc, "ErrorLog", "Date")[0]);
+            Assert.Equal(new[] { "9002", "9003" }, Program.Column(doc, "ErrorLog", "KeyID"));
+            Assert.Equal(new[] { "Invoice", "Posting" }, Program.Column(doc, "ErrorLog", "ObjectType"));
+            Assert.Equal(new[] { "OT printer offline", "OT period closed" }, Program.Column(doc, "ErrorLog", "ObjectName"));
+            Assert.StartsWith("2001-02-05T09:00:00", Program.Column(doc, "ErrorLog", "Date")[0]);
         }
 
         [Fact]
@@ -29,7 +29,7 @@ namespace ZenriLia.Tests
             if (Directory.Exists(log)) Directory.Delete(log, true);
             Program.Run("ERROR", "2", "viewer", "OTErrors.repx", printer: "not a date", user: "OTUSER");
             var doc = Program.Written("viewer", "OTErrors-2.xml");
-            Assert.Empty(StandardOtherTests.Column(doc, "ErrorLog", "KeyID"));
+            Assert.Empty(Program.Column(doc, "ErrorLog", "KeyID"));
             Assert.Contains("ErrorLogCommon.doXML_WithFiltersdb.getDataReader(): 22007", string.Concat(Directory.GetFiles(log).Select(File.ReadAllText)));
         }
     }

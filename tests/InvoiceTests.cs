@@ -10,12 +10,8 @@ namespace ZenriLia.Tests
     /// <summary>Invoices I, SI, SB, PB, SBCON, PBCON, batch INV and the e-mail-only (doDB) paths, on tests/data/invoice.sql.</summary>
     public class InvoiceTests
     {
-        static string[] V(XDocument doc, string table, string column) =>
-            doc.Root.Elements().Where(e => e.Name.LocalName == table)
-                .Select(r => r.Elements().FirstOrDefault(c => c.Name.LocalName == column)?.Value).ToArray();
-
         static double[] D(XDocument doc, string table, string column) =>
-            V(doc, table, column).Where(v => v != null).Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+            Program.Column(doc, table, column).Where(v => v != null).Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
 
         static XDocument Index(string mode, string file) => XDocument.Load(Program.Listening(mode) + file);
 
@@ -27,18 +23,18 @@ namespace ZenriLia.Tests
             Assert.Contains("ReportsXML stand-in: mode=viewer", output);
             Assert.True(File.Exists(Program.Listening("viewer") + "InvInvoice-INV-1001.repx"));
             var doc = Program.Written("viewer", "InvInvoice-INV-1001.xml");
-            Assert.StartsWith("2026-04-01", V(doc, "tblInvoice", "dtmDueDate").Single());   // date + 30 days of the terms
+            Assert.StartsWith("2026-04-01", Program.Column(doc, "tblInvoice", "dtmDueDate").Single());   // date + 30 days of the terms
             Assert.Equal(new[] { 140d }, D(doc, "tblInvoice", "dblAmountPaid"));           // 100 + 40 paid
-            Assert.Equal(new[] { "INVMC/X200" }, V(doc, "tblInvoice", "sSEModel"));
-            Assert.Equal(new[] { "INV-TONER", "INV-DRUM" }, V(doc, "tblInvoiceLineItem", "strItemNumber"));
+            Assert.Equal(new[] { "INVMC/X200" }, Program.Column(doc, "tblInvoice", "sSEModel"));
+            Assert.Equal(new[] { "INV-TONER", "INV-DRUM" }, Program.Column(doc, "tblInvoiceLineItem", "strItemNumber"));
             Assert.Equal(new[] { 5d, 5d }, D(doc, "tblInvoiceLineItem", "LineTaxRate"));
             Assert.Equal(new[] { 13d, 5d, 7.5d, 0.5d }, D(doc, "tblTax", "dblTax"));        // invoice, two lines, other charge
-            Assert.Equal(new[] { "Ina" }, V(doc, "tblRequester", "FirstName"));
-            Assert.Equal(new[] { "INV-SN1" }, V(doc, "tblServiceEquipment", "strSerialNumber"));
-            string billTo = V(doc, "tblMiscellaneous", "BillToAddress").Single();
+            Assert.Equal(new[] { "Ina" }, Program.Column(doc, "tblRequester", "FirstName"));
+            Assert.Equal(new[] { "INV-SN1" }, Program.Column(doc, "tblServiceEquipment", "strSerialNumber"));
+            string billTo = Program.Column(doc, "tblMiscellaneous", "BillToAddress").Single();
             Assert.Contains("INV Acme Ltd", billTo);
             Assert.Contains("INV Accounts", billTo);                                          // the billing department, bill-to only
-            Assert.DoesNotContain("INV Accounts", V(doc, "tblMiscellaneous", "ShipToAddress").Single());
+            Assert.DoesNotContain("INV Accounts", Program.Column(doc, "tblMiscellaneous", "ShipToAddress").Single());
             // Recipients: the bill-to customer and the salesman; the ship-to customer has no e-mail
             // and its salesman is the invoice's own.
             var index = Index("viewer", "InvInvoice-INV-1001.index");
@@ -49,8 +45,8 @@ namespace ZenriLia.Tests
             // SI takes the same path but adds no service equipment.
             Program.Run("SI", "INV-1001", "print", "InvInvoice.repx");
             var si = Program.Written("print", "InvInvoice-INV-1001.xml");
-            Assert.Equal(2, V(si, "tblInvoiceLineItem", "strItemNumber").Length);
-            Assert.Empty(V(si, "tblServiceEquipment", "strSerialNumber"));
+            Assert.Equal(2, Program.Column(si, "tblInvoiceLineItem", "strItemNumber").Length);
+            Assert.Empty(Program.Column(si, "tblServiceEquipment", "strSerialNumber"));
         }
 
         [Fact]
@@ -61,13 +57,13 @@ namespace ZenriLia.Tests
             Assert.True(File.Exists(Program.Listening("print") + "InvInvoice-INV-1002.repx"));
             var doc = Program.Written("print", "InvInvoice-INV-1002.xml");
             // The zero travel line is hidden and the parts heading is dropped (tblOptions).
-            Assert.Equal(new[] { "Total Labor : 2 hrs", "Fuser" }, V(doc, "tblInvoiceLineItem", "strDescription"));
-            Assert.Equal(new[] { "Labor", "Other" }, V(doc, "tblInvoiceLineItem", "LineType"));
-            Assert.Equal(new[] { "INV Parking" }, V(doc, "tblExpenses", "strName"));
-            Assert.Equal(new[] { "INV Loyalty" }, V(doc, "tblDiscount", "strDescription"));
-            Assert.Equal(new[] { "INV Repair--Paper jam" }, V(doc, "tblTask", "TaskDescription"));
-            Assert.Equal(new[] { "INVP1, INVP2" }, V(doc, "tblTask", "TechID"));
-            Assert.Equal(new[] { "Ivy Tech, Ned Tech" }, V(doc, "tblTask", "TechName"));
+            Assert.Equal(new[] { "Total Labor : 2 hrs", "Fuser" }, Program.Column(doc, "tblInvoiceLineItem", "strDescription"));
+            Assert.Equal(new[] { "Labor", "Other" }, Program.Column(doc, "tblInvoiceLineItem", "LineType"));
+            Assert.Equal(new[] { "INV Parking" }, Program.Column(doc, "tblExpenses", "strName"));
+            Assert.Equal(new[] { "INV Loyalty" }, Program.Column(doc, "tblDiscount", "strDescription"));
+            Assert.Equal(new[] { "INV Repair--Paper jam" }, Program.Column(doc, "tblTask", "TaskDescription"));
+            Assert.Equal(new[] { "INVP1, INVP2" }, Program.Column(doc, "tblTask", "TechID"));
+            Assert.Equal(new[] { "Ivy Tech, Ned Tech" }, Program.Column(doc, "tblTask", "TechName"));
         }
 
         [Fact]
@@ -77,20 +73,20 @@ namespace ZenriLia.Tests
             Program.Run("PB", "INV-1003", "viewer", "InvInvoice.repx");
             var doc = Program.Written("viewer", "InvInvoice-INV-1003.xml");
             // Contract and billing sequence (the contract query once leaked into the line filter).
-            Assert.Equal(new[] { "INV Gold" }, V(doc, "tblInvoice", "ContractTemplate"));
-            Assert.Equal(new[] { "1 of 2" }, V(doc, "tblInvoice", "sBillingSequence"));
-            Assert.Equal(new[] { "March" }, V(doc, "tblInvoice", "sMeterBillingPeriod"));
+            Assert.Equal(new[] { "INV Gold" }, Program.Column(doc, "tblInvoice", "ContractTemplate"));
+            Assert.Equal(new[] { "1 of 2" }, Program.Column(doc, "tblInvoice", "sBillingSequence"));
+            Assert.Equal(new[] { "March" }, Program.Column(doc, "tblInvoice", "sMeterBillingPeriod"));
             Assert.Equal(new[] { 50d }, D(doc, "tblInvoice", "dblBaseChargeTotal"));
             Assert.Equal(new[] { 45d }, D(doc, "tblInvoice", "dblMeterChargeTotal"));
             Assert.Equal(new[] { 95d }, D(doc, "tblInvoice", "dblPartsTaxableTotal"));
-            Assert.Equal(new[] { "1000", "1001" }, V(doc, "tblPBDetails", "lngSEID"));
+            Assert.Equal(new[] { "1000", "1001" }, Program.Column(doc, "tblPBDetails", "lngSEID"));
             Assert.Equal(new[] { 50d, 0d }, D(doc, "tblPBDetails", "dblPeriodCharge"));
             Assert.Equal(new[] { 80d, 15d }, D(doc, "tblPBDetails", "dblPartsTaxable"));   // 30 + 50 on the first meter
             Assert.Equal(new[] { 4d, 0.75d }, D(doc, "tblPBDetails", "dblTax"));
             Assert.Equal(new[] { 30d, 15d }, D(doc, "tblPBDetails", "dblMeterCharge"));    // 30.004 rounded
             Assert.Equal(new[] { 0d, 200d }, D(doc, "tblPBDetails", "lngUnusedClicks"));   // included 500 - billed 300
-            Assert.Equal(new[] { null, "Monthly" }, V(doc, "tblPBDetails", "ClicksIncludedTerm"));
-            Assert.Equal(new[] { "B/W (INV Mono)", "B/W (INV Mono)" }, V(doc, "tblPBDetails", "strMeterName"));
+            Assert.Equal(new[] { null, "Monthly" }, Program.Column(doc, "tblPBDetails", "ClicksIncludedTerm"));
+            Assert.Equal(new[] { "B/W (INV Mono)", "B/W (INV Mono)" }, Program.Column(doc, "tblPBDetails", "strMeterName"));
             Assert.Equal(new[] { 2100d, 2100d }, D(doc, "tblConsolidatedSummary", "lngTotalCurrent"));
             Assert.Equal(new[] { 50d, 0d }, D(doc, "tblConsolidatedSummary", "dblTotalPeriodCharge"));
             Assert.Equal(new[] { 95d }, D(doc, "tblCharges", "dblTaxable"));
@@ -99,9 +95,9 @@ namespace ZenriLia.Tests
             // A layout named INVPB_YOUNG also writes the tax summary to its own file.
             Program.Run("PB", "INV-1003", "viewer", "InvYoung.repx");
             var tax = Program.Written("viewer", "InvYoung-INV-1003Tax.xml");
-            Assert.Equal(new[] { "GST" }, V(tax, "tblReportTax", "TaxCode"));
+            Assert.Equal(new[] { "GST" }, Program.Column(tax, "tblReportTax", "TaxCode"));
             Assert.Equal(new[] { 5d }, D(tax, "tblReportTax", "TaxSum"));
-            Assert.Equal(new[] { "0000000" }, V(Program.Written("viewer", "InvYoung-INV-1003.xml"), "tblCustomerMain", "CustomerID"));
+            Assert.Equal(new[] { "0000000" }, Program.Column(Program.Written("viewer", "InvYoung-INV-1003.xml"), "tblCustomerMain", "CustomerID"));
         }
 
         [Fact]
@@ -111,17 +107,17 @@ namespace ZenriLia.Tests
             Program.Run("SBCON", "1000", "viewer", "InvConsolidated.repx");
             Assert.True(File.Exists(Program.Listening("viewer") + "InvConsolidated-1000.repx"));
             var doc = Program.Written("viewer", "InvConsolidated-1000.xml");
-            Assert.Equal(new[] { "INV-1002", "INV-1004" }, V(doc, "tblInvoice", "strInvoiceNumber"));
-            Assert.All(V(doc, "tblInvoice", "strShipTo"), s => Assert.Contains("INV Beta Site", s));   // the ship-to address block
-            Assert.Equal(new[] { "INV-1002", "INV-1002", "INV-1002", "INV-1002", "INV-1004", "INV-1004" }, V(doc, "tblTax", "strInvoiceNumber"));
-            Assert.Equal(new[] { "INV-1002" }, V(doc, "tblExpenses", "strInvoiceNumber"));
-            Assert.Equal(new[] { "INV-1002" }, V(doc, "tblTask", "strInvoiceNumber"));
-            Assert.Equal(new[] { "INV-C1000" }, V(doc, "tblConsolidateSummary", "strConsolidateNumber"));
+            Assert.Equal(new[] { "INV-1002", "INV-1004" }, Program.Column(doc, "tblInvoice", "strInvoiceNumber"));
+            Assert.All(Program.Column(doc, "tblInvoice", "strShipTo"), s => Assert.Contains("INV Beta Site", s));   // the ship-to address block
+            Assert.Equal(new[] { "INV-1002", "INV-1002", "INV-1002", "INV-1002", "INV-1004", "INV-1004" }, Program.Column(doc, "tblTax", "strInvoiceNumber"));
+            Assert.Equal(new[] { "INV-1002" }, Program.Column(doc, "tblExpenses", "strInvoiceNumber"));
+            Assert.Equal(new[] { "INV-1002" }, Program.Column(doc, "tblTask", "strInvoiceNumber"));
+            Assert.Equal(new[] { "INV-C1000" }, Program.Column(doc, "tblConsolidateSummary", "strConsolidateNumber"));
             Assert.Equal(new[] { 2d }, D(doc, "tblConsolidateSummary", "iCount"));
             Assert.Equal(new[] { 120d }, D(doc, "tblConsolidateSummary", "dblLaborTotal"));
             Assert.Equal(new[] { 140d }, D(doc, "tblConsolidateSummary", "dblInvoiceQTotal"));  // 80 x 1 + 20 x 3
             Assert.Equal(new[] { 13d }, D(doc, "tblConsolidateSummary", "dblTaxTotal"));
-            Assert.StartsWith("2026-04-30", V(doc, "tblConsolidateSummary", "dtmDueDate").Single());
+            Assert.StartsWith("2026-04-30", Program.Column(doc, "tblConsolidateSummary", "dtmDueDate").Single());
             Assert.Equal(new[] { "INV-C1000CON", "INV-C1000CON" }, Program.Values(Index("viewer", "InvConsolidated-1000.index"), "dtTransaction"));
         }
 
@@ -132,11 +128,11 @@ namespace ZenriLia.Tests
             Program.Run("PBCON", "1001", "print", "InvConsolidated.repx");
             Assert.True(File.Exists(Program.Listening("print") + "InvConsolidated-1001.repx"));
             var doc = Program.Written("print", "InvConsolidated-1001.xml");
-            Assert.Equal(new[] { "INV-1003", "INV-1005" }, V(doc, "tblInvoice", "strInvoiceNumber"));
-            Assert.Equal(new[] { null, "B/W", null, "B/W" }, V(doc, "tblInvoiceLineItem", "sMeterName"));
+            Assert.Equal(new[] { "INV-1003", "INV-1005" }, Program.Column(doc, "tblInvoice", "strInvoiceNumber"));
+            Assert.Equal(new[] { null, "B/W", null, "B/W" }, Program.Column(doc, "tblInvoiceLineItem", "sMeterName"));
             Assert.Equal(new[] { 0.05d, 0.05d }, D(doc, "tblInvoiceLineItem", "dblCostPerClick"));
-            Assert.Equal(new[] { "INV-1003" }, V(doc, "tblOtherCharges", "strInvoiceNumber"));
-            Assert.Equal(new[] { "INVK", "INVK" }, V(doc, "tblContract", "strContractID"));
+            Assert.Equal(new[] { "INV-1003" }, Program.Column(doc, "tblOtherCharges", "strInvoiceNumber"));
+            Assert.Equal(new[] { "INVK", "INVK" }, Program.Column(doc, "tblContract", "strContractID"));
             Assert.Equal(new[] { 65.004d }, D(doc, "tblConsolidateSummary", "dblMeterChargesTotal"));
             Assert.Equal(new[] { 100d }, D(doc, "tblConsolidateSummary", "dblBaseChargesTotal"));
             Assert.Equal(new[] { 4d }, D(doc, "tblConsolidateSummary", "dblOCTotal"));
@@ -159,8 +155,8 @@ namespace ZenriLia.Tests
                 Assert.Equal(new[] { "Email", "Print", "Print" }, Program.Values(index, "saction"));
                 Assert.Equal(new[] { "Invoice INV-1001 for INV Acme Ltd" }, Program.Values(index, "p03"));
                 Assert.EndsWith("InvConsolidated-INV-1002.repx", Program.Values(index, "sfilename").Last());
-                Assert.Equal(new[] { "INV-TONER", "INV-DRUM" }, V(Program.Written(mode, "InvInvoice-INV-1001.xml"), "tblInvoiceLineItem", "strItemNumber"));
-                Assert.Equal(new[] { "INV-T1" }, V(Program.Written(mode, "InvInvoice-INV-1002.xml"), "tblTask", "TaskNumber"));
+                Assert.Equal(new[] { "INV-TONER", "INV-DRUM" }, Program.Column(Program.Written(mode, "InvInvoice-INV-1001.xml"), "tblInvoiceLineItem", "strItemNumber"));
+                Assert.Equal(new[] { "INV-T1" }, Program.Column(Program.Written(mode, "InvInvoice-INV-1002.xml"), "tblTask", "TaskNumber"));
                 Assert.Equal(new[] { 2d }, D(Program.Written(mode, "InvConsolidated-INV-1002.xml"), "tblConsolidateSummary", "iCount"));
                 Assert.False(File.Exists(Program.Listening(mode) + "InvInvoice-INV-1001.index"));   // no e-mail index in a batch
             }

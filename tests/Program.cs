@@ -101,6 +101,21 @@ namespace ZenriLia.Tests
         public static string[] Values(XDocument doc, string name) =>
             doc.Descendants().Where(e => e.Name.LocalName == name).Select(e => e.Value).ToArray();
 
+        /// <summary>The rows of one table of a written DataSet.</summary>
+        public static XElement[] Rows(XDocument doc, string table) =>
+            doc.Root.Elements().Where(e => e.Name.LocalName == table).ToArray();
+
+        /// <summary>One column of a table: a value per row, null where the row lacks it.</summary>
+        public static string[] Column(XDocument doc, string table, string column) =>
+            Rows(doc, table).Select(row => Field(row, column)).ToArray();
+
+        /// <summary>The first row of a table whose column holds the value.</summary>
+        public static XElement Row(XDocument doc, string table, string column, string value) =>
+            Rows(doc, table).First(row => Field(row, column) == value);
+
+        public static string Field(XElement row, string column) =>
+            row.Elements().FirstOrDefault(e => e.Name.LocalName == column)?.Value;
+
         public static void Clean(string mode)
         {
             if (Directory.Exists(Listening(mode))) Directory.Delete(Listening(mode), true);

@@ -30,9 +30,6 @@ namespace ZenriLia.Tests
             return Program.Written("viewer", name + "-1.xml");
         }
 
-        static XElement[] Rows(XDocument doc, string table) =>
-            doc.Root.Elements().Where(e => e.Name.LocalName == table).ToArray();
-
         static string[] Column(XElement[] rows, string name) =>
             rows.Select(r => r.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value).ToArray();
 
@@ -42,11 +39,11 @@ namespace ZenriLia.Tests
             // SE_READ_: one record per reading, so equipment 8001 comes five times and is listed once.
             var doc = Report("EQRead.repx", "8001", "8002");
             Assert.Equal("DataSetEquipment", doc.Root.Name.LocalName);
-            var equipment = Rows(doc, "tblServiceEquipment");
+            var equipment = Program.Rows(doc, "tblServiceEquipment");
             Assert.Equal(new[] { "8001" }, Column(equipment, "lngSEID"));
             Assert.Equal(new[] { "true" }, Column(equipment, "UnderContract"));
             Assert.Equal(new[] { "EQ Copier" }, Column(equipment, "strModelClass"));
-            var meters = Rows(doc, "tblServiceEquipmentMeter");
+            var meters = Program.Rows(doc, "tblServiceEquipmentMeter");
             Assert.Equal(new[] { "EQ Black", "EQ Color" }, Column(meters, "strMeterName"));
             Assert.Equal(new[] { "1000", "200" }, Column(meters, "intMeterReading"));
             Assert.Equal(new[] { "2600", "260" }, Column(meters, "intEndMeterReading"));
@@ -59,8 +56,8 @@ namespace ZenriLia.Tests
             // SE_MEAN: records are the two tasks of 8001; the reading of 2600 has no task.
             var doc = Report("EQMean.repx", "8001", "8002");
             Assert.Equal("DataSetEquipment", doc.Root.Name.LocalName);
-            Assert.Equal(new[] { "8001" }, Column(Rows(doc, "tblServiceEquipment"), "lngSEID"));
-            var meters = Rows(doc, "tblServiceEquipmentMeter");
+            Assert.Equal(new[] { "8001" }, Column(Program.Rows(doc, "tblServiceEquipment"), "lngSEID"));
+            var meters = Program.Rows(doc, "tblServiceEquipmentMeter");
             Assert.Equal(new[] { "500", "60" }, Column(meters, "ReadingDifference"));
             Assert.Equal(new[] { "38", "38" }, Column(meters, "DayDifference"));
             Assert.Equal(new[] { "2", "2" }, Column(meters, "NumberCalls"));
@@ -71,13 +68,13 @@ namespace ZenriLia.Tests
         {
             var doc = Report("EQAllSec.repx", "8001", "8002", "8003");
             Assert.Equal("DataSetEquipment", doc.Root.Name.LocalName);
-            var equipment = Rows(doc, "tblServiceEquipment");
+            var equipment = Program.Rows(doc, "tblServiceEquipment");
             Assert.Equal(new[] { "8001", "8002", "8003" }, Column(equipment, "lngSEID"));
             // 8002's only contract is inactive; 8003 is an accessory on active contract 8001.
             Assert.Equal(new[] { "true", "false", "true" }, Column(equipment, "UnderContract"));
             Assert.Equal(new[] { "Ann Eq", "", "" }, Column(equipment, "Requester"));
             Assert.Equal(new[] { "EQ Alpha Ltd", "EQ Beta Inc", "EQ Alpha Ltd" }, Column(equipment, "CompanyName"));
-            var contracts = Rows(doc, "tblServiceEquipmentContract");
+            var contracts = Program.Rows(doc, "tblServiceEquipmentContract");
             Assert.Equal(new[] { "8001", "8001" }, Column(contracts, "lngSECID"));
             Assert.Equal(new[] { "8001", "8003" }, Column(contracts, "lngSEID"));
         }
@@ -88,12 +85,12 @@ namespace ZenriLia.Tests
             // FILTERBYSEPURCHMONTH goes to the equipment builder before the SE_ prefixes are tested.
             var doc = Report("EQMonth.repx", "March");
             Assert.Equal("DataSetEquipment", doc.Root.Name.LocalName);
-            Assert.Equal(new[] { "8001", "8003" }, Column(Rows(doc, "tblServiceEquipment"), "lngSEID"));
-            var links = Rows(doc, "tblSESEC");
+            Assert.Equal(new[] { "8001", "8003" }, Column(Program.Rows(doc, "tblServiceEquipment"), "lngSEID"));
+            var links = Program.Rows(doc, "tblSESEC");
             Assert.Equal(new[] { "8001", "8001" }, Column(links, "lngSECID"));
             Assert.Equal(new[] { "8001", "8003" }, Column(links, "lngSEID"));
-            Assert.Equal(new[] { "8001" }, Column(Rows(doc, "tblServiceEquipmentContract"), "lngSECID"));
-            var meters = Rows(doc, "tblServiceEquipmentContractMeter");
+            Assert.Equal(new[] { "8001" }, Column(Program.Rows(doc, "tblServiceEquipmentContract"), "lngSECID"));
+            var meters = Program.Rows(doc, "tblServiceEquipmentContractMeter");
             Assert.Equal(new[] { "EQ Black", "EQ Color" }, Column(meters, "strMeterName"));
             Assert.Equal(new[] { "0.01", "0.05" }, Column(meters, "dblOverage"));
         }
@@ -103,10 +100,10 @@ namespace ZenriLia.Tests
         {
             var doc = Report("EQKits.repx");
             Assert.Equal("DataSetWeightKits", doc.Root.Name.LocalName);
-            var kits = Rows(doc, "tblWeightKits");
+            var kits = Program.Rows(doc, "tblWeightKits");
             Assert.Equal(new[] { "EQKIT1", "EQKIT2" }, Column(kits, "strKitNumber"));
             Assert.Equal(new[] { "EQ lb", "EQ kg" }, Column(kits, "sUnitOfMeasure"));
-            Assert.Equal(new[] { "2026-12-31T00:00:00+00:00" }, Column(Rows(doc, "tblMiscellaneous"), "dtmEndDate"));
+            Assert.Equal(new[] { "2026-12-31T00:00:00+00:00" }, Column(Program.Rows(doc, "tblMiscellaneous"), "dtmEndDate"));
         }
 
         [Fact]
@@ -115,9 +112,9 @@ namespace ZenriLia.Tests
             // SEC_PROF is tested before SEC_. Contract 8002 has no invoices and is left out.
             var doc = Report("EQSecProf.repx", "8001", "8002");
             Assert.Equal("DataSetProfitabilityReports", doc.Root.Name.LocalName);
-            Assert.Equal(new[] { "8001" }, Column(Rows(doc, "tblServiceEquipmentContract"), "lngSECID"));
+            Assert.Equal(new[] { "8001" }, Column(Program.Rows(doc, "tblServiceEquipmentContract"), "lngSECID"));
             Assert.Equal(new[] { "EQSN1" }, Program.Values(doc, "PrimarySerialNumber"));
-            var rows = Rows(doc, "tblProfitability");
+            var rows = Program.Rows(doc, "tblProfitability");
             Assert.Equal(new[] { "SI", "PB", "SB" }, Column(rows, "sType"));
             // (2 x 15 - 1) + (1 x 6 - 0) = 35 sold, 2 x 10 + 1 x 4 = 24 cost.
             Assert.Equal(new[] { "35", "0", "20" }, Column(rows, "dblPartsSold"));
@@ -125,7 +122,7 @@ namespace ZenriLia.Tests
             Assert.Equal(new[] { "0", "19", "0" }, Column(rows, "dblMeterCharge"));
             // Service hours are the invoice's tasks' technicians added up: 1.5 + 2.
             Assert.Equal(new[] { "0", "0", "3.5" }, Column(rows, "dblLaborHours"));
-            var summary = Rows(doc, "tblSummary").Single();
+            var summary = Program.Rows(doc, "tblSummary").Single();
             Assert.Equal(new[] { "55", "100", "5", "40" }, new[] { "dblPartsSold", "dblPeriodCharge", "dblDiscount", "dblLaborBurden" }
                 .Select(c => Column(new[] { summary }, c)[0]).ToArray());
         }
@@ -136,11 +133,11 @@ namespace ZenriLia.Tests
             // SE_PROF is tested before SE_. 8002 has no invoices; 8003 has only a sales invoice.
             var doc = Report("EQSeProf.repx", "8001", "8002", "8003");
             Assert.Equal("DataSetProfitabilityReports", doc.Root.Name.LocalName);
-            var rows = Rows(doc, "tblProfitability");
+            var rows = Program.Rows(doc, "tblProfitability");
             Assert.Equal(new[] { "SI", "PB", "SB", "SI" }, Column(rows, "sType"));
             // Service rows take one technician's hours (the smaller), not their total.
             Assert.Equal(new[] { "0", "0", "1.5", "0" }, Column(rows, "dblLaborHours"));
-            var summary = Rows(doc, "tblSummary");
+            var summary = Program.Rows(doc, "tblSummary");
             Assert.Equal(new[] { "8001", "8002", "8003" }, Column(summary, "lngSEID"));
             Assert.Equal(new[] { "55", "0", "15" }, Column(summary, "dblPartsSold"));
             Assert.Equal(new[] { "40", "0", "40" }, Column(summary, "dblLaborBurden"));
@@ -151,17 +148,17 @@ namespace ZenriLia.Tests
         {
             var doc = Report("EQContract.repx", "8001", "8002");
             Assert.Equal("DataSetContractReports", doc.Root.Name.LocalName);
-            var contracts = Rows(doc, "tblServiceEquipmentContract");
+            var contracts = Program.Rows(doc, "tblServiceEquipmentContract");
             Assert.Equal(new[] { "8001", "8002" }, Column(contracts, "lngSECID"));
             Assert.Equal(new[] { "EQ Gold plan", "EQ Gold plan" }, Column(contracts, "TemplateDescription"));
             Assert.Equal(new[] { "EQN", "EQN" }, Column(contracts, "CustomerRegionID"));
             Assert.Equal(new[] { "EQ North", "EQ North" }, Column(contracts, "CustomerRegionName"));
-            var attached = Rows(doc, "tblAttachedEquipment");
+            var attached = Program.Rows(doc, "tblAttachedEquipment");
             Assert.Equal(new[] { "8001", "8003", "8002" }, Column(attached, "lngSEID"));
             Assert.Equal(new[] { "1", "0", "1" }, Column(attached, "Primary"));
             Assert.Equal(new[] { "100", "15", "80" }, Column(attached, "dblAccessoryValue"));
             Assert.Equal(new[] { "true", "true", "false" }, Column(attached, "ActiveContract"));
-            Assert.Equal(new[] { "500", "100" }, Column(Rows(doc, "tblServiceEquipmentContractMeter"), "lngClicksIncluded").OrderByDescending(v => int.Parse(v)).ToArray());
+            Assert.Equal(new[] { "500", "100" }, Column(Program.Rows(doc, "tblServiceEquipmentContractMeter"), "lngClicksIncluded").OrderByDescending(v => int.Parse(v)).ToArray());
         }
 
         [Fact]
@@ -169,7 +166,7 @@ namespace ZenriLia.Tests
         {
             // Each task has two meter readings, so the task query returns it twice.
             var doc = Report("EQContractTasks.repx", "8001");
-            var tasks = Rows(doc, "tblServiceTask");
+            var tasks = Program.Rows(doc, "tblServiceTask");
             Assert.Equal(new[] { "8001", "8002" }, Column(tasks, "lngServiceTaskID"));
             Assert.Equal(new[] { "3.5", "0" }, Column(tasks, "dblTaskLaborBilledHrs"));
             Assert.Equal(new[] { "1.5", "0" }, Column(tasks, "dblTaskTravelBilledHrs"));
@@ -181,7 +178,7 @@ namespace ZenriLia.Tests
         {
             var doc = Report("EQIncidents.repx", "8001", "8002");
             Assert.Equal("DataSetContractReports", doc.Root.Name.LocalName);
-            var incidents = Rows(doc, "tblIncidents");
+            var incidents = Program.Rows(doc, "tblIncidents");
             Assert.Equal(new[] { "8001", "8002" }, Column(incidents, "lngSECID"));
             Assert.Equal(new[] { "EQSN2", "EQSN2" }, Column(incidents, "sSN"));
             Assert.StartsWith("The meter 'EQ Black' is attached to the contract but the equipment is not attached.", Column(incidents, "sIncident")[0]);
@@ -195,12 +192,12 @@ namespace ZenriLia.Tests
             // The period charge line is left out; contract 8002 has no usage and gets no row.
             var doc = Report("EQUsage.repx", "8001", "8002");
             Assert.Equal("DataSetMeterUsage", doc.Root.Name.LocalName);
-            var usage = Rows(doc, "tblMeterUsage");
+            var usage = Program.Rows(doc, "tblMeterUsage");
             Assert.Equal(new[] { "EQ Black", "EQ Color" }, Column(usage, "strMeterName"));
             Assert.Equal(new[] { "1600", "60" }, Column(usage, "Usage"));
             Assert.Equal(new[] { "2600", "260" }, Column(usage, "Reading"));
             Assert.Equal(new[] { "EQCUST1", "EQCUST1" }, Column(usage, "CustomerID"));
-            Assert.Equal(new[] { "8001" }, Column(Rows(doc, "tblContracts"), "ContractID"));
+            Assert.Equal(new[] { "8001" }, Column(Program.Rows(doc, "tblContracts"), "ContractID"));
         }
 
         [Fact]
@@ -208,7 +205,7 @@ namespace ZenriLia.Tests
         {
             var doc = Report("EQContract.repx", "8999");
             Assert.Equal("DataSetServiceTechDetails", doc.Root.Name.LocalName);
-            Assert.Contains("No data found", Rows(doc, "tblMiscellaneous").Single().Value);
+            Assert.Contains("No data found", Program.Rows(doc, "tblMiscellaneous").Single().Value);
         }
     }
 }

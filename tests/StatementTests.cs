@@ -8,9 +8,6 @@ namespace ZenriLia.Tests
     /// <summary>Customer statements (CS, batch CSI and CSB) and credit memos (CRED).</summary>
     public class StatementTests
     {
-        static XElement[] Rows(XDocument doc, string table) => doc.Root.Elements().Where(e => e.Name.LocalName == table).ToArray();
-        static string Field(XElement row, string name) => row.Elements().Where(e => e.Name.LocalName == name).Select(e => e.Value).FirstOrDefault();
-        static XElement Row(XDocument doc, string table, string column, string value) => Rows(doc, table).Single(r => Field(r, column) == value);
 
         [Fact]
         public void A_statement_lists_the_open_invoices_with_their_payments_and_credits()
@@ -20,22 +17,22 @@ namespace ZenriLia.Tests
             Assert.True(File.Exists(Program.Listening("viewer") + "CSStatement-CSC1.repx"));
             var cs = Program.Written("viewer", "CSStatement-CSC1.xml");
             // CSINV3 is paid in full and CSINV4 is void.
-            Assert.Equal(new[] { "CSINV1", "CSINV2" }, Rows(cs, "tblInvoice").Select(r => Field(r, "strInvoiceNumber")).OrderBy(n => n));
-            Assert.Equal("CSCLASS/CS-100", Field(Row(cs, "tblInvoice", "strInvoiceNumber", "CSINV1"), "ModelNo"));
+            Assert.Equal(new[] { "CSINV1", "CSINV2" }, Program.Rows(cs, "tblInvoice").Select(r => Program.Field(r, "strInvoiceNumber")).OrderBy(n => n));
+            Assert.Equal("CSCLASS/CS-100", Program.Field(Program.Row(cs, "tblInvoice", "strInvoiceNumber", "CSINV1"), "ModelNo"));
             // 100 + 5 + 8 + 2 - 10 = 105, less the payment of 20 and the credit memo of 10 + 0.5 - 0.5.
-            var first = Row(cs, "tblStatementDetails", "strInvoiceNumber", "CSINV1");
-            Assert.Equal(new[] { "105", "75", "Current" }, new[] { "dblAmount", "dblBalance", "sInterval" }.Select(n => Field(first, n)));
-            Assert.StartsWith("  Invoice # CSINV1 Due ", Field(first, "strDescription"));
-            var second = Row(cs, "tblStatementDetails", "strInvoiceNumber", "CSINV2");
-            Assert.Equal(new[] { "200", "200", "60" }, new[] { "dblAmount", "dblBalance", "sInterval" }.Select(n => Field(second, n)));
-            Assert.StartsWith("  Period Billing Invoice # CSINV2 Due ", Field(second, "strDescription"));
-            Assert.Equal("  Payment - CS Cheque CHQ 17", Field(Row(cs, "tblStatementDetails", "strType", "Payment"), "strDescription"));
+            var first = Program.Row(cs, "tblStatementDetails", "strInvoiceNumber", "CSINV1");
+            Assert.Equal(new[] { "105", "75", "Current" }, new[] { "dblAmount", "dblBalance", "sInterval" }.Select(n => Program.Field(first, n)));
+            Assert.StartsWith("  Invoice # CSINV1 Due ", Program.Field(first, "strDescription"));
+            var second = Program.Row(cs, "tblStatementDetails", "strInvoiceNumber", "CSINV2");
+            Assert.Equal(new[] { "200", "200", "60" }, new[] { "dblAmount", "dblBalance", "sInterval" }.Select(n => Program.Field(second, n)));
+            Assert.StartsWith("  Period Billing Invoice # CSINV2 Due ", Program.Field(second, "strDescription"));
+            Assert.Equal("  Payment - CS Cheque CHQ 17", Program.Field(Program.Row(cs, "tblStatementDetails", "strType", "Payment"), "strDescription"));
             // The void credit memo CSCM2 does not count.
-            Assert.StartsWith("  Credit Memo # CSCM1 on ", Field(Row(cs, "tblStatementDetails", "strType", "Credit Memo"), "strDescription"));
-            Assert.Equal(new[] { "CSCM1" }, Rows(cs, "tblCreditMemo").Select(r => Field(r, "strCreditNumber")));
+            Assert.StartsWith("  Credit Memo # CSCM1 on ", Program.Field(Program.Row(cs, "tblStatementDetails", "strType", "Credit Memo"), "strDescription"));
+            Assert.Equal(new[] { "CSCM1" }, Program.Rows(cs, "tblCreditMemo").Select(r => Program.Field(r, "strCreditNumber")));
             // Amount due, current, 30, 60, 90, over 90.
-            Assert.Equal(new[] { "275", "75", "0", "200", "0", "0" }, Rows(cs, "tblStatementSummary").Single().Elements().Select(e => e.Value));
-            Assert.Contains("CS Bill Co", Field(Rows(cs, "tblMiscellaneous").Single(), "BillToAddress"));
+            Assert.Equal(new[] { "275", "75", "0", "200", "0", "0" }, Program.Rows(cs, "tblStatementSummary").Single().Elements().Select(e => e.Value));
+            Assert.Contains("CS Bill Co", Program.Field(Program.Rows(cs, "tblMiscellaneous").Single(), "BillToAddress"));
             var recipients = Program.Values(XDocument.Load(Program.Listening("viewer") + "CSStatement-CSC1.index"), "email");
             Assert.All(new[] { "bill@cs.example", "ann@cs.example", "ship@cs.example" }, e => Assert.Contains(e, recipients));
         }
@@ -58,8 +55,8 @@ namespace ZenriLia.Tests
             // A batch statement sends no e-mail index; CSC3's balances are aged by due date.
             Assert.False(File.Exists(Program.Listening("batch") + "CSStatement-CSC1.index"));
             var late = Program.Written("batch", "CSStatement-CSC3.xml");
-            Assert.Equal(new[] { "180", "0", "40", "0", "60", "80" }, Rows(late, "tblStatementSummary").Single().Elements().Select(e => e.Value));
-            Assert.StartsWith("  Service Billing Invoice # CSINV5 Due ", Field(Row(late, "tblStatementDetails", "strInvoiceNumber", "CSINV5"), "strDescription"));
+            Assert.Equal(new[] { "180", "0", "40", "0", "60", "80" }, Program.Rows(late, "tblStatementSummary").Single().Elements().Select(e => e.Value));
+            Assert.StartsWith("  Service Billing Invoice # CSINV5 Due ", Program.Field(Program.Row(late, "tblStatementDetails", "strInvoiceNumber", "CSINV5"), "strDescription"));
 
             // With invoices, each statement is followed by its customer's open invoices.
             var withInvoices = Batch("CSI", "batchpdf");
@@ -76,24 +73,24 @@ namespace ZenriLia.Tests
             Program.Run("CRED", "CSCM1", "print", "CSCreditMemo.repx");
             Assert.True(File.Exists(Program.Listening("print") + "CSCreditMemo-CSCM1.repx"));
             var cm = Program.Written("print", "CSCreditMemo-CSCM1.xml");
-            var head = Rows(cm, "tblCreditMemo").Single();
+            var head = Program.Rows(cm, "tblCreditMemo").Single();
             Assert.Equal(new[] { "CSC1", "CSC2", "CS Store credit", "CS Sam", "Ann Lee", "CS Main Warehouse" },
-                new[] { "sBillToID", "sShipToID", "sName", "Salesman", "Requester", "WarehouseName" }.Select(n => Field(head, n)));
+                new[] { "sBillToID", "sShipToID", "sName", "Salesman", "Requester", "WarehouseName" }.Select(n => Program.Field(head, n)));
             // Other charges add up their converted prices: 1.875 + 3.125.
-            Assert.Equal("5", Field(head, "dblOC"));
-            Assert.Equal(new[] { "CSPART1", "CSPART2" }, Rows(cm, "tblCreditMemoLineItem").Select(r => Field(r, "strItemNumber")));
-            Assert.Equal(new[] { "CS restocking", "CS freight" }, Rows(cm, "tblOtherCharges").Select(r => Field(r, "strDescription")));
-            Assert.All(Rows(cm, "tblCreditMemoLineItem").Concat(Rows(cm, "tblOtherCharges")), r => Assert.Equal("$", Field(r, "strCurrencySymbol")));
+            Assert.Equal("5", Program.Field(head, "dblOC"));
+            Assert.Equal(new[] { "CSPART1", "CSPART2" }, Program.Rows(cm, "tblCreditMemoLineItem").Select(r => Program.Field(r, "strItemNumber")));
+            Assert.Equal(new[] { "CS restocking", "CS freight" }, Program.Rows(cm, "tblOtherCharges").Select(r => Program.Field(r, "strDescription")));
+            Assert.All(Program.Rows(cm, "tblCreditMemoLineItem").Concat(Program.Rows(cm, "tblOtherCharges")), r => Assert.Equal("$", Program.Field(r, "strCurrencySymbol")));
             // Discounts carry the header's exchange rate and the ship-to customer.
-            var discount = Rows(cm, "tblDiscount").Single();
-            Assert.Equal(new[] { "CS promo", "0.5", "1.25", "CSC2" }, new[] { "strDescription", "dblAmount", "dblExchangeRate", "CustomerID" }.Select(n => Field(discount, n)));
-            Assert.Equal(new[] { "0.1", "0.4" }, Rows(cm, "tblTax").Select(r => Field(r, "dblTax")).OrderBy(t => t));
-            var customer = Rows(cm, "tblCustomer").Single();
-            Assert.Equal(new[] { "CS North", "CS North" }, new[] { Field(customer, "sStateLong"), Field(customer, "ShipTosStateLong") });
-            Assert.Equal("Lee", Field(Rows(cm, "tblRequester").Single(), "LastName"));
-            var misc = Rows(cm, "tblMiscellaneous").Single();
-            Assert.Equal(new[] { "Credit Memo", "$" }, new[] { Field(misc, "ReportType"), Field(misc, "CurrencySymbol") });
-            Assert.Contains("CS Ship Co", Field(misc, "ShipToAddress"));
+            var discount = Program.Rows(cm, "tblDiscount").Single();
+            Assert.Equal(new[] { "CS promo", "0.5", "1.25", "CSC2" }, new[] { "strDescription", "dblAmount", "dblExchangeRate", "CustomerID" }.Select(n => Program.Field(discount, n)));
+            Assert.Equal(new[] { "0.1", "0.4" }, Program.Rows(cm, "tblTax").Select(r => Program.Field(r, "dblTax")).OrderBy(t => t));
+            var customer = Program.Rows(cm, "tblCustomer").Single();
+            Assert.Equal(new[] { "CS North", "CS North" }, new[] { Program.Field(customer, "sStateLong"), Program.Field(customer, "ShipTosStateLong") });
+            Assert.Equal("Lee", Program.Field(Program.Rows(cm, "tblRequester").Single(), "LastName"));
+            var misc = Program.Rows(cm, "tblMiscellaneous").Single();
+            Assert.Equal(new[] { "Credit Memo", "$" }, new[] { Program.Field(misc, "ReportType"), Program.Field(misc, "CurrencySymbol") });
+            Assert.Contains("CS Ship Co", Program.Field(misc, "ShipToAddress"));
             Assert.Contains("sam@cs.example", Program.Values(XDocument.Load(Program.Listening("print") + "CSCreditMemo-CSCM1.index"), "email"));
         }
 
@@ -103,9 +100,9 @@ namespace ZenriLia.Tests
             Program.Clean("viewer");
             Program.Run("CRED", "CSNONE", "viewer", "CSCreditMemo.repx");
             var cm = Program.Written("viewer", "CSCreditMemo-CSNONE.xml");
-            Assert.Empty(Rows(cm, "tblCreditMemo"));
-            Assert.Empty(Rows(cm, "tblCreditMemoLineItem"));
-            Assert.Equal("Credit Memo", Field(Rows(cm, "tblMiscellaneous").Single(), "ReportType"));
+            Assert.Empty(Program.Rows(cm, "tblCreditMemo"));
+            Assert.Empty(Program.Rows(cm, "tblCreditMemoLineItem"));
+            Assert.Equal("Credit Memo", Program.Field(Program.Rows(cm, "tblMiscellaneous").Single(), "ReportType"));
         }
     }
 }
