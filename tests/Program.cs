@@ -101,6 +101,21 @@ namespace ZenriLia.Tests
         public static string[] Values(XDocument doc, string name) =>
             doc.Descendants().Where(e => e.Name.LocalName == name).Select(e => e.Value).ToArray();
 
+        /// <summary>
+        /// Leaves StandardReport.index as the calling application does: the settings row and one
+        /// filter row per ID, written "TYPE:ID" where the request names the filter type.
+        /// </summary>
+        public static void Request(string report, string start, string end, string aging, string burden, params string[] filters)
+        {
+            XNamespace ns = "http://tempuri.org/DataSetStandardReport.xsd";
+            new XDocument(new XElement(ns + "DataSetStandardReport",
+                new XElement(ns + "tblSettings", new XElement(ns + "reportname", report), new XElement(ns + "startdate", start),
+                    new XElement(ns + "enddate", end), new XElement(ns + "agingdate", aging), new XElement(ns + "laborburden", burden)),
+                filters.Select(f => f.Split(':')).Select(f => new XElement(ns + "tblFilter", new XElement(ns + "sFilterID", f.Last()),
+                    f.Length > 1 ? new XElement(ns + "sFilterType", f[0]) : null))))
+                .Save(InstallDir + "StandardReport.index");
+        }
+
         /// <summary>The rows of one table of a written DataSet.</summary>
         public static XElement[] Rows(XDocument doc, string table) =>
             doc.Root.Elements().Where(e => e.Name.LocalName == table).ToArray();

@@ -14,14 +14,7 @@ namespace ZenriLia.Tests
         /// <summary>Leaves StandardReport.index as the calling application does and starts the exe.</summary>
         static XDocument Report(string report, params string[] ids)
         {
-            XNamespace ns = "http://tempuri.org/DataSetStandardReport.xsd";
-            new XDocument(new XElement(ns + "DataSetStandardReport",
-                new XElement(ns + "tblSettings",
-                    new XElement(ns + "reportname", report), new XElement(ns + "startdate", "2026-01-01"),
-                    new XElement(ns + "enddate", "2026-12-31"), new XElement(ns + "agingdate", ""),
-                    new XElement(ns + "laborburden", "40")),
-                ids.Select(id => new XElement(ns + "tblFilter", new XElement(ns + "sFilterID", id)))))
-                .Save(Program.InstallDir + "StandardReport.index");
+            Program.Request(report, "2026-01-01", "2026-12-31", "", "40", ids);
             Program.Clean("viewer");
             string output = Program.Run("STD", "1", "viewer", report);
             Assert.Contains("ReportsXML stand-in: mode=viewer", output);

@@ -22,11 +22,7 @@ namespace ZenriLia.Tests
         {
             Program.Clean("viewer");
             if (Directory.Exists(Log)) Directory.Delete(Log, true);
-            string filters = string.Concat(ids.Select(id => $"<tblFilter><sFilterID>{id}</sFilterID><sFilterType>{filterType}</sFilterType></tblFilter>"));
-            File.WriteAllText(Program.InstallDir + "StandardReport.index",
-                "<DataSetStandardReport xmlns=\"http://tempuri.org/DataSetStandardReport.xsd\"><tblSettings>" +
-                $"<reportname>{report}</reportname><startdate>2001-02-01</startdate><enddate>2001-02-28</enddate><agingdate>2001-02-28</agingdate><laborburden>0</laborburden>" +
-                $"</tblSettings>{filters}</DataSetStandardReport>");
+            Program.Request(report, "2001-02-01", "2001-02-28", "2001-02-28", "0", ids.Select(id => filterType + ":" + id).ToArray());
             string output = Program.Run("STD", "0", "viewer", report);
             Assert.Contains("ReportsXML stand-in: mode=viewer", output);
             string name = report.Substring(0, report.IndexOf('.')) + "-0";

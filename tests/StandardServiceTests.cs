@@ -10,17 +10,11 @@ namespace ZenriLia.Tests
     /// FunctionName chooses, and the date, status and filter steps of Standard.doProcessReport.</summary>
     public class StandardServiceTests
     {
-        static readonly XNamespace Ns = "http://tempuri.org/DataSetStandardReport.xsd";
-
         /// <summary>Leaves StandardReport.index as the application does and runs the report.</summary>
         static string Std(string report, string requested, string start, string end, string aging = "", string burden = "", params string[] filters)
         {
             Program.Clean("viewer");
-            new XDocument(new XElement(Ns + "DataSetStandardReport",
-                new XElement(Ns + "tblSettings", new XElement(Ns + "reportname", requested), new XElement(Ns + "startdate", start),
-                    new XElement(Ns + "enddate", end), new XElement(Ns + "agingdate", aging), new XElement(Ns + "laborburden", burden)),
-                filters.Select(f => new XElement(Ns + "tblFilter", new XElement(Ns + "sFilterID", f.Split(':')[1]), new XElement(Ns + "sFilterType", f.Split(':')[0])))))
-                .Save(Program.InstallDir + "StandardReport.index");
+            Program.Request(requested, start, end, aging, burden, filters);
             return Program.Run("STD", "1", "viewer", report);
         }
 
