@@ -32,7 +32,6 @@ namespace ZenriLia.Tests
             Program.Clean(mode);
             // Index files a run leaves in the install folder are appended to by the next run.
             foreach (string file in Directory.GetFiles(Program.InstallDir, "Contract*.index")) File.Delete(file);
-            File.Delete(Program.InstallDir + "BatchProcess.index");
         }
 
         [Fact]
@@ -96,7 +95,7 @@ namespace ZenriLia.Tests
         {
             PeriodBillingTaxGroup(1);
             Clean("batch");
-            File.Copy(Path.Combine(Program.Data, "PrintFilter-SEC.index"), Program.InstallDir + "PrintFilter.index", true);
+            Program.RequestFile("PrintFilter-SEC.index");
             string output = Program.Run("SEC", "0", "batch", "Contract.repx");
             Assert.Contains("ReportsXML stand-in: mode=batch", output);
             var index = XDocument.Load(Program.Listening("batch") + "BatchProcess.index");

@@ -145,8 +145,7 @@ namespace ZenriLia.Tests
             foreach (string mode in new[] { "batch", "batchpdf" })
             {
                 Program.Clean(mode);
-                File.Delete(Program.InstallDir + "BatchProcess.index");
-                File.Copy(Path.Combine(Program.Data, "invoice.PrintFilter.index"), Program.InstallDir + "PrintFilter.index", true);
+                Program.RequestFile("invoice.PrintFilter.index");
                 string output = Program.Run("INV", "0", mode, "Blank.repx");
                 Assert.Contains("ReportsXML stand-in: mode=" + mode, output);
                 var index = Index(mode, "BatchProcess.index");

@@ -116,6 +116,16 @@ namespace ZenriLia.Tests
                 .Save(InstallDir + "StandardReport.index");
         }
 
+        /// <summary>
+        /// Leaves a request file of tests/data in the install folder under the name the code reads.
+        /// A BatchProcess.index left there by an earlier batch would be appended to, so it goes.
+        /// </summary>
+        public static void RequestFile(string file, string name = "PrintFilter.index")
+        {
+            File.Delete(InstallDir + "BatchProcess.index");
+            File.Copy(Path.Combine(Data, file), InstallDir + name, true);
+        }
+
         /// <summary>The rows of one table of a written DataSet.</summary>
         public static XElement[] Rows(XDocument doc, string table) =>
             doc.Root.Elements().Where(e => e.Name.LocalName == table).ToArray();

@@ -7,13 +7,11 @@ namespace ZenriLia.Tests
     /// <summary>Profitability (PROF), period-billing review (PBReview) and part labels (LBL).</summary>
     public class ReviewTests
     {
-        static void Request(string file, string name) => File.Copy(Path.Combine(Program.Data, file), Program.InstallDir + name, true);
-
         [Fact]
         public void Profitability_writes_the_rows_of_its_request()
         {
             Program.Clean("viewer");
-            Request("cs-profitability.index", "Profitability.index");
+            Program.RequestFile("cs-profitability.index", "Profitability.index");
             Assert.Contains("ReportsXML stand-in: mode=viewer", Program.Run("PROF", "CSINV1", "viewer", "CSProfitability.repx"));
             var prof = Program.Written("viewer", "CSProfitability-CSINV1.xml");
             Assert.Equal(new[] { "CSPART1", "CS labour" }, Program.Values(prof, "strItem"));
@@ -38,7 +36,7 @@ namespace ZenriLia.Tests
         public void The_billing_review_writes_the_rows_of_its_request()
         {
             Program.Clean("print");
-            Request("cs-pbreview.index", "PBReview.index");
+            Program.RequestFile("cs-pbreview.index", "PBReview.index");
             Program.Run("PBReview", "2026-12", "print", "CSPBReview.repx");
             var review = Program.Written("print", "CSPBReview-2026-12.xml");
             Assert.Equal(new[] { "CSSEC1", "CSSEC2" }, Program.Values(review, "strContractNumber"));
@@ -50,7 +48,7 @@ namespace ZenriLia.Tests
         public void Part_labels_get_one_label_per_requested_item()
         {
             Program.Clean("viewer");
-            Request("cs-labels.index", "PrintFilter.index");
+            Program.RequestFile("cs-labels.index", "PrintFilter.index");
             Program.Run("LBL", "0", "viewer", "CSPartLabel.repx");
             var labels = Program.Written("viewer", "CSPartLabel-0.xml");
             // The request's third row has no item number and gets no label.

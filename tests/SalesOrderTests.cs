@@ -11,12 +11,6 @@ namespace ZenriLia.Tests
             string.Join(",", doc.Descendants().Where(e => e.Name.LocalName == table)
                 .Select(r => r.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value));
 
-        static void Request(string file)
-        {
-            File.Delete(Program.InstallDir + "BatchProcess.index");
-            File.Copy(Path.Combine(Program.Data, file), Program.InstallDir + "PrintFilter.index", true);
-        }
-
         [Fact]
         public void A_sales_order_has_its_header_lines_requester_charges_and_recipients()
         {
@@ -108,7 +102,7 @@ namespace ZenriLia.Tests
         public void A_sales_order_batch_writes_each_order_and_the_batch_index()
         {
             Program.Clean("batch");
-            Request("SOBatch.index");
+            Program.RequestFile("SOBatch.index");
             string output = Program.Run("SO", "0", "batch", "SOOrder.repx");
             Assert.Contains("ReportsXML stand-in: mode=batch", output);
             Assert.Equal("SO2001", Line(Program.Written("batch", "SOKit-SO2001.xml"), "tblSales", "SalesNumber"));
@@ -125,7 +119,7 @@ namespace ZenriLia.Tests
         public void A_picking_slip_batch_prints_one_item_at_the_requested_quantity_with_order_details()
         {
             Program.Clean("batchpdf");
-            Request("SOPickBatch.index");
+            Program.RequestFile("SOPickBatch.index");
             Program.Run("PK", "0", "batchpdf", "SOPick.repx");
             var pick = Program.Written("batchpdf", "SOPick-2001.xml");
             Assert.Equal("SOITEM2,SOITEM2", Line(pick, "tblSalesLines", "ItemNumber"));

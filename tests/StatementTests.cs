@@ -43,8 +43,7 @@ namespace ZenriLia.Tests
             string[] Batch(string code, string mode)
             {
                 Program.Clean(mode);
-                File.Delete(Program.InstallDir + "BatchProcess.index");
-                File.Copy(Path.Combine(Program.Data, "cs-statements.index"), Program.InstallDir + "PrintFilter.index", true);
+                Program.RequestFile("cs-statements.index");
                 Program.Run(code, "0", mode, "CSStatement.repx");
                 var index = Program.Written(mode, "BatchProcess.index");
                 Assert.All(Program.Values(index, "sfilename"), f => Assert.True(File.Exists(Program.Listening(mode) + Path.GetFileName(f.Replace('\\', '/')))));

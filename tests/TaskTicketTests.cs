@@ -100,7 +100,7 @@ namespace ZenriLia.Tests
         public void A_batch_writes_each_listed_ticket_and_the_batch_index()
         {
             Program.Clean("batch");
-            File.Copy(Path.Combine(Program.Data, "task-PrintFilter.index"), Program.InstallDir + "PrintFilter.index", true);
+            Program.RequestFile("task-PrintFilter.index");
             try
             {
                 Assert.Contains("ReportsXML stand-in: mode=batch", Program.Run("TASK", "0", "batch", "TaskTicket.repx"));
