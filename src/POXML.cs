@@ -292,9 +292,7 @@ namespace ZenriLia
                 // get supplierid and warehouseid
                 sSupplierID = dr["strSupplierID"].ToString();
                 sWarehouseID = dr["strWarehouseID"].ToString();
-                // The argument order here differs from the call in doXML, with "PO" as the second
-                // value.
-                EmailRecipients.addRecipients(196, "PO", sPONumber, sSupplierID, sWarehouseID, "", true);
+                EmailRecipients.addRecipients(196, sPONumber, sSupplierID, sWarehouseID, "", true, sWarehouseID);
                 // rename the .index (rdlc) file for listening service
                 File.Move(Program.sInstallDir + Program.sSharedFileName + ".index", Program.sListeningFolder + Program.sSharedFileName + ".index");
             }

@@ -251,6 +251,7 @@ namespace ZenriLia
 
                     //select filename per reportname
                     Program.sSharedFileName = String.Format("{0}-{1}", sReportPath.Substring(0, sReportPath.IndexOf(".")), sRecord);
+                    Program.sReportName = sReportPath;
                     // P2 is passed as the item number, and the "PO" source selects the single-item
                     // query using quantity dQty.
                     PickingSlipXML.doXML(sRecord, true, ysnXMLDataset, "PO", sTaskID, dQty);

@@ -439,6 +439,7 @@ namespace ZenriLia
                     // number, e.g. "SalesOrder.repx" and "1001" give "SalesOrder-1001"; a path
                     // without a dot makes Substring throw and ends the whole batch.
                     Program.sSharedFileName = string.Format("{0}-{1}", sReportPath.Substring(0, sReportPath.IndexOf(".")), sRepTempFileName);
+                    Program.sReportName = sReportPath;
                     doXML(sRepTempFileName, "SO" + sSQL, true, ysnUseXML, true, Program.sCompanyName);
 
                     // An entry whose report file cannot be copied is logged and left out of the

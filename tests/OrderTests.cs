@@ -78,7 +78,9 @@ namespace ZenriLia.Tests
             Program.Run("RO", "RO5001", "viewer", "ReturnOrderMail.repx");
             Program.Run("PO", "PO9999", "viewer", "PurchaseOrderMail.repx");
             string folder = Program.Listening("viewer");
+            // Mask 196 lists the supplier and the order's warehouse.
             Assert.Contains("orders@parts.example", File.ReadAllText(folder + "PurchaseOrderMail-PO5001.index"));
+            Assert.Contains("stock@example.com", File.ReadAllText(folder + "PurchaseOrderMail-PO5001.index"));
             Assert.Contains("desk@lakeside.example", File.ReadAllText(folder + "EstimateMail-5001.index"));
             Assert.Contains("ap@harbour.example", File.ReadAllText(folder + "ReturnOrderMail-RO5001.index"));
             // An unknown order has no supplier to queue, so no index reaches the viewer.

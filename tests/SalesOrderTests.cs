@@ -106,12 +106,15 @@ namespace ZenriLia.Tests
             string output = Program.Run("SO", "0", "batch", "SOOrder.repx");
             Assert.Contains("ReportsXML stand-in: mode=batch", output);
             Assert.Equal("SO2001", Line(Program.Written("batch", "SOKit-SO2001.xml"), "tblSales", "SalesNumber"));
+            // Each entry takes the data variant of its own report: kit parts only for SOKit.
+            Assert.Equal("SOITEM1,SOITEM2,SOPART1,SOPART2", Line(Program.Written("batch", "SOKit-SO2001.xml"), "tblSalesLines", "ItemNumber"));
+            Assert.Equal("SOITEM1,SOITEM2,SOKIT1", Line(Program.Written("batch", "SOOrder-SO2001.xml"), "tblSalesLines", "ItemNumber"));
             // P5 "SI" makes the second order a service order, which keeps its non-inventory line.
             Assert.Equal("SOITEM1,SOITEM3", Line(Program.Written("batch", "SOOrder-SO2002.xml"), "tblSalesLines", "ItemNumber"));
             var index = System.Xml.Linq.XDocument.Load(Program.Listening("batch") + "BatchProcess.index");
-            Assert.Equal(new[] { "SO2001", "SO2002" }, Program.Values(index, "sreportid"));
-            Assert.Equal(new[] { "Print", "Email" }, Program.Values(index, "saction"));
-            Assert.Equal(new[] { "SO note", "" }, Program.Values(index, "p01"));
+            Assert.Equal(new[] { "SO2001", "SO2002", "SO2001" }, Program.Values(index, "sreportid"));
+            Assert.Equal(new[] { "Print", "Email", "Print" }, Program.Values(index, "saction"));
+            Assert.Equal(new[] { "SO note", "", "" }, Program.Values(index, "p01"));
             Assert.True(File.Exists(Program.Listening("batch") + "SOOrder-SO2002.repx"));
         }
 
@@ -120,7 +123,8 @@ namespace ZenriLia.Tests
         {
             Program.Clean("batchpdf");
             Program.RequestFile("SOPickBatch.index");
-            Program.Run("PK", "0", "batchpdf", "SOPick.repx");
+            // Started with a plain report, the SPLITSER entry still splits its serialized item.
+            Program.Run("PK", "0", "batchpdf", "SOOrder.repx");
             var pick = Program.Written("batchpdf", "SOPick-2001.xml");
             Assert.Equal("SOITEM2,SOITEM2", Line(pick, "tblSalesLines", "ItemNumber"));
             Assert.Equal("SO Net 30|SOPO-1", Line(pick, "tblSales", "PaymentTerms") + "|" + Line(pick, "tblSales", "CustomerOrderNumber"));
