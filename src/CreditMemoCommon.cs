@@ -129,10 +129,7 @@ namespace ZenriLia
                     // the header rows as it was.
                     if (dblOC > 0)
                     {
-                        // Select("") returns every header row in the dataset, including rows from
-                        // earlier credit memos in this loop, so each later memo with other charges
-                        // overwrites dblOC on all of them.
-                        DataRow[] drRecords = ds.tblCreditMemo.Select("");
+                        DataRow[] drRecords = ds.tblCreditMemo.Select(string.Format("strCreditNumber='{0}'", sCreditNumberSql));
                         foreach (DataRow row in drRecords)
                         {
                             row.SetField<double>("dblOC", dblOC);

@@ -325,10 +325,9 @@ namespace ZenriLia
                 break;
 
               case Enumerations.StatusTypeEnum.Task_All:
-                // Adds only the closing parenthesis owed by the date clause. With no date clause
-                // this leaves ")", which becomes ")  " once the group-by is added and is cleared
-                // further down.
-                sqlWhere = sqlWhere + ")";
+                // Adds only the closing parenthesis owed by the date clause, and nothing when no
+                // date clause was opened.
+                sqlWhere = string.IsNullOrEmpty(sqlWhere) ? sqlWhere : sqlWhere + ")";
                 break;
 
               case Enumerations.StatusTypeEnum.Invoice_Printed:
@@ -641,7 +640,7 @@ namespace ZenriLia
                 {
                   if (functionName.StartsWith("CREDITMEMO_"))
                   {
-                    filterField = "strBillTo";
+                    filterField = "tblCustomers.CustomerID";
                     sqlSelect = "SELECT tblCreditMemo.strCreditNumber, tblCustomers.CustomerID AS strBillTo FROM tblCreditMemo INNER JOIN tblCustomers ON tblCreditMemo.lBillToID = tblCustomers.lngCustomerID ";
                   }
                   else if (functionName.StartsWith("PAYMTS_"))

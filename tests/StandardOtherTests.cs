@@ -64,12 +64,19 @@ namespace ZenriLia.Tests
             var first = Program.Row(doc, "tblCreditMemo", "strCreditNumber", "OTCM1");
             Assert.Equal("OTC1", Program.Field(first, "sBillToID"));
             Assert.Equal("Olive Ortega", Program.Field(first, "Requester"));
-            // The other charge line is kept out of the lines and summed into dblOC.
+            // Other charge lines are kept out of the lines and summed into each memo's own dblOC.
             Assert.Equal("10", Program.Field(first, "dblOC"));
-            Assert.Null(Program.Field(Program.Row(doc, "tblCreditMemo", "strCreditNumber", "OTCM2"), "dblOC"));
+            Assert.Equal("3", Program.Field(Program.Row(doc, "tblCreditMemo", "strCreditNumber", "OTCM2"), "dblOC"));
             Assert.Equal(new[] { "OT-DRUM", "OT-TONER", "OT-TONER" }, Program.Column(doc, "tblCreditMemoLineItem", "strItemNumber").OrderBy(s => s));
-            Assert.Equal(new[] { "OT restocking fee" }, Program.Column(doc, "tblOtherCharges", "strDescription"));
+            Assert.Equal(new[] { "OT freight", "OT restocking fee" }, Program.Column(doc, "tblOtherCharges", "strDescription").OrderBy(s => s));
             Assert.Equal(new[] { "Olive" }, Program.Column(doc, "tblRequester", "FirstName"));
+        }
+
+        [Fact]
+        public void A_customer_filter_keeps_only_that_customer_credit_memos()
+        {
+            var doc = Report("OTCreditMemos.repx", "C", "OTC1");
+            Assert.Equal(new[] { "OTCM1" }, Program.Column(doc, "tblCreditMemo", "strCreditNumber"));
         }
 
         [Fact]

@@ -162,6 +162,8 @@ namespace ZenriLia.Tests
             Assert.Equal(new[] { "SV7001-1", "SV7002-1" }, Branch(6, 3, 7, "", "", "T", "T:SVT2"));
             Assert.Equal(new[] { "SV7002-1" }, Branch(6, 3, 7, "", "", "C", "C:SV-C2"));
             Assert.Equal(new[] { "SV7001-1", "SV7001-2" }, Branch(6, 3, 7, "", "", "C", "T:SV-C1", "T:SV-C3"));
+            // Task_All without a date test keeps the customer filter, as status 0 does.
+            Assert.Equal(new[] { "SV7002-1", "12" }, Branch(8, 3, 7, "", "12", "C", "C:SV-C2"));
         }
     }
 }

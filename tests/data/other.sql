@@ -58,7 +58,8 @@ INSERT INTO "tblCreditMemoLineItem" ("lngLineNumber", "strCreditNumber", "strIte
     (9001, 'OTCM1', 'OT-TONER', 'OT black toner', 1, 80, 100, false),
     (9002, 'OTCM1', 'OT-DRUM', 'OT drum unit', 1, 0, 0, false),
     (9003, 'OTCM1', NULL, 'OT restocking fee', 1, 8, 10, true),
-    (9004, 'OTCM2', 'OT-TONER', 'OT black toner', 1, 32, 40, false);
+    (9004, 'OTCM2', 'OT-TONER', 'OT black toner', 1, 32, 40, false),
+    (9005, 'OTCM2', NULL, 'OT freight', 1, 2.4, 3, true);
 
 -- Invoices: OTI1 and OTI2 for OTC1, OTI3 for OTC2, all in February.
 INSERT INTO "tblInvoice" ("lngID", "strInvoiceNumber", "strType", "strBillTo", "strShipTo", "dtmDate", "strSalesman", "dblSubTotal", "dblTax", "dblOC", "dblDiscount", "dblExpense", "dblExchangeRate", "lngCurrencyID", "ysnPrinted") VALUES
