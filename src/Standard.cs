@@ -327,7 +327,7 @@ namespace ZenriLia
               case Enumerations.StatusTypeEnum.Task_All:
                 // Adds only the closing parenthesis owed by the date clause, and nothing when no
                 // date clause was opened.
-                sqlWhere = string.IsNullOrEmpty(sqlWhere) ? sqlWhere : sqlWhere + ")";
+                sqlWhere = string.IsNullOrEmpty(sqlWhere) ? sqlWhere : sqlWhere + " )";
                 break;
 
               case Enumerations.StatusTypeEnum.Invoice_Printed:
