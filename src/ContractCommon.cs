@@ -124,6 +124,11 @@ namespace ZenriLia
                         // The reader is advanced before HasRows is tested. When the contract does
                         // not exist, nothing is added for it.
                         dr.Read();
+                        if (!dr.HasRows)
+                        {
+                            dr.Close();
+                            continue;
+                        }
 
                         if (dr.HasRows)
                         {
@@ -299,8 +304,8 @@ namespace ZenriLia
                                     attRow["intPMFrequencyFlag"] = dr["intPMFrequencyFlag"];
 
                                     dsXML.tblAttachedEquipment.AddtblAttachedEquipmentRow(attRow);
+                                    addCustomer(dr["strCustomerID"].ToString(), dsXML, dbConn, sFunctionName);
                                 }
-                                addCustomer(dr["strCustomerID"].ToString(), dsXML, dbConn, sFunctionName);
 
                                 dr.Close();
 
@@ -411,7 +416,7 @@ namespace ZenriLia
                                             // For a consolidated meter, the group interval
                                             // allowance wins when it is positive. Otherwise the
                                             // group term allowance is used.
-                                            if (Convert.ToBoolean(dr["ysnConsolidated"]))
+                                            if (Convert.ToBoolean(dr["ysnConsolidated"]) && !string.IsNullOrEmpty(dr["ConClicksInterval"].ToString()))
                                             {
                                                 if (Convert.ToInt32(dr["ConClicksInterval"]) > 0)
                                                 {
@@ -459,7 +464,7 @@ namespace ZenriLia
                                             dblOverage = Convert.ToDouble(tblServiceEquipmentContractMeterRow["dblOverage"]);
                                             lngStartReading = Convert.ToInt32(dr["lngStartMeterReading"]);
                                             strClicksIncStart = lngStartReading.ToString();
-                                            lngClicksIncluded = Convert.ToInt32(tblServiceEquipmentContractMeterRow["lngClicksIncluded"]);
+                                            lngClicksIncluded = tblServiceEquipmentContractMeterRow.IsNull("lngClicksIncluded") ? 0 : Convert.ToInt32(tblServiceEquipmentContractMeterRow["lngClicksIncluded"]);
                                             // The text is the allowance with a suffix. For
                                             // example, 5000 on a consolidated meter gives "5000
                                             // consol", and 5000 on an interval allowance gives
@@ -471,7 +476,7 @@ namespace ZenriLia
                                             dblOverageEnd = Convert.ToDouble(tblServiceEquipmentContractMeterRow["dblOverage"]);
                                             lngSegFrom = Convert.ToInt32(dr["lngStartMeterReading"]);
                                             strClicksIncEnd = lngSegFrom.ToString();
-                                            lngSegTo = Convert.ToInt32(tblServiceEquipmentContractMeterRow["lngClicksIncluded"]);
+                                            lngSegTo = tblServiceEquipmentContractMeterRow.IsNull("lngClicksIncluded") ? 0 : Convert.ToInt32(tblServiceEquipmentContractMeterRow["lngClicksIncluded"]);
                                             strCheckClicks = lngSegTo.ToString() + (Convert.ToBoolean(dr["ysnConsolidated"]) ? " consol" : sInterval);
                                         }
                                     }
@@ -948,7 +953,10 @@ namespace ZenriLia
                     catch (Exception ex)
                     {
                         Program.WriteError(string.Format("ContractCommon.doXML{0}\r\n SQL = {1}", ex.Message, strSQL));
-                        dr.Close();
+                        if (dr != null)
+                        {
+                            dr.Close();
+                        }
                     }
                 }
 
@@ -975,6 +983,8 @@ namespace ZenriLia
                                 // starting from zero.
                                 dblBLbrHrs = 0;
                                 dblBTravHrs = 0;
+                                double dblTaskLbrHrs = 0;
+                                double dblTaskTravHrs = 0;
                                 strSQL = string.Format("SELECT {0} FROM tblServiceTaskTech WHERE (((tblServiceTaskTech.lngServiceTaskID)={1}))", db.tblServiceTaskTech_FieldList, lngServiceTaskID);
                                 if (!(dr.IsClosed))
                                 {
@@ -994,6 +1004,8 @@ namespace ZenriLia
                                     // into tblServiceTaskTravel and tblServiceTaskLabour.
                                     dblTravHrs = addTechTravelTime(lngServiceTaskTechID, dsXML, dbConn);
                                     dblLbrHrs = addTechLaborTime(lngServiceTaskTechID, dsXML, dbConn);
+                                    dblTaskLbrHrs += dblLbrHrs;
+                                    dblTaskTravHrs += dblTravHrs;
 
                                     addProviders(strProviderID, dsXML, dbConn);
 
@@ -1017,8 +1029,8 @@ namespace ZenriLia
                                 dr.Close();
                                 numlines = 0;
 
-                                dsXML.tblServiceTask[k].dblTaskLaborActHrs = dblLbrHrs;
-                                dsXML.tblServiceTask[k].dblTaskTravelActHrs = dblTravHrs;
+                                dsXML.tblServiceTask[k].dblTaskLaborActHrs = dblTaskLbrHrs;
+                                dsXML.tblServiceTask[k].dblTaskTravelActHrs = dblTaskTravHrs;
 
                                 dsXML.tblServiceTask[k].dblTaskLaborBilledHrs = dblBLbrHrs;
                                 dsXML.tblServiceTask[k].dblTaskTravelBilledHrs = dblBTravHrs;
@@ -1191,11 +1203,11 @@ namespace ZenriLia
                         monthlyValue = dblPeriodValue / 12 / 30;
                         break;
                     case "Weekly":
-                        intervals = (endDate - startDate).Days / 4;
+                        intervals = (endDate - startDate).Days / 7;
                         monthlyValue = dblPeriodValue / 12 / 4;
                         break;
                     case "Bi-Weekly":
-                        intervals = (endDate - startDate).Days / 4;
+                        intervals = (endDate - startDate).Days / 14;
                         monthlyValue = dblPeriodValue / 12 / 8;
                         break;
                     case "Monthly":
@@ -1445,7 +1457,7 @@ namespace ZenriLia
                 strSQL = string.Format("SELECT Max(tblServiceEquipmentMeterReading.lngMeterReading) AS lngReading, Max(tblServiceEquipmentMeterReading.dtmReadingDate) as dtmReadingDate FROM tblServiceEquipmentMeterReading WHERE ((tblServiceEquipmentMeterReading.lngSEMID)={0})", intSEMID);
                 dr = db.getDataReader(dbCommand, strSQL);
                 dr.Read();
-                if (dr.HasRows)
+                if (dr.HasRows && !string.IsNullOrEmpty(dr["lngReading"].ToString()))
                 {
                     contractEquipMeter.SetField<Int32>("lngLastReading", Convert.ToInt32(dr["lngReading"]));
                     contractEquipMeter.SetField<DateTime>("dtmLastReadingDate", Convert.ToDateTime(dr["dtmReadingDate"]));
@@ -2089,9 +2101,10 @@ namespace ZenriLia
 
                             strSQL = string.Format("SELECT Sum(tblInvoicePeriodBillingDetails.dblPeriodCharge) AS dblPeriodCharge FROM tblInvoicePeriodBillingDetails WHERE (((tblInvoicePeriodBillingDetails.strInvoiceNumber)='{0}') AND ((tblInvoicePeriodBillingDetails.ysnPeriodCharge)=True))", sqlLiteral(strInvNum));
 
-                            // This throws when the invoice has no period-charge lines, and the
-                            // outer catch then stops the whole step.
-                            dblSubTotal = Convert.ToDouble(db.getDataField(dbCommand, strSQL));
+                            // An invoice with no period-charge lines gives an empty sum, which
+                            // counts as zero.
+                            string strSubTotal = db.getDataField(dbCommand, strSQL);
+                            dblSubTotal = string.IsNullOrEmpty(strSubTotal) ? 0.0 : Convert.ToDouble(strSubTotal);
 
                             strSQL = "SELECT tblInvoicePeriodBillingDetails.lngSEID, First(tblMCMN.strModelNumber) AS strModelNumber, First(tblMCMN.strModelClass) AS strModelClass, First(tblServiceEquipment.strSerialNumber) AS strSerialNumber ";
                             strSQL += "FROM tblMCMN INNER JOIN (tblServiceEquipment INNER JOIN tblInvoicePeriodBillingDetails ON tblServiceEquipment.lngSEID = tblInvoicePeriodBillingDetails.lngSEID) ON tblMCMN.lngMCMNID = tblServiceEquipment.lngMCMNID ";
