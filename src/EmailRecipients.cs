@@ -217,7 +217,7 @@ namespace ZenriLia
                     addTaskRequester(dbCommand, sTransactionNumber);
 
                 if ((iListTypes & 64) == 64)
-                    addSupplier(dbCommand, sTransactionNumber);
+                    addSupplier(dbCommand, sBillTo);
 
                 if ((iListTypes & 128) == 128)
                     addWarehouse(dbCommand, sTransactionNumber);
@@ -292,9 +292,9 @@ namespace ZenriLia
 
                     Program.WriteToFile("<dtDocument>", Program.sSharedFileName + ".index");
                     Program.WriteToFile(String.Format("<path>{0}</path>", sPath), Program.sSharedFileName + ".index");
-                    // The notes become the document summary. Unlike the subject and body, they are
-                    // written without encodeText.
-                    Program.WriteToFile(String.Format("<summary>{0}</summary>", db.checkEmpty(drMS["sNotes"].ToString())), Program.sSharedFileName + ".index");
+                    // The notes become the document summary. Like the subject and body, they are
+                    // written through encodeText.
+                    Program.WriteToFile(String.Format("<summary>{0}</summary>", Program.encodeText(db.checkEmpty(drMS["sNotes"].ToString()))), Program.sSharedFileName + ".index");
                     Program.WriteToFile("</dtDocument>", Program.sSharedFileName + ".index");
                 }
 
@@ -341,6 +341,12 @@ namespace ZenriLia
             catch (Exception)
             {
                 return "";
+            }
+            finally
+            {
+                dbCommand.Dispose();
+                dbConnection.Close();
+                dbConnection.Dispose();
             }
         }
 
@@ -914,6 +920,12 @@ namespace ZenriLia
             catch (Exception e)
             {
                 throw new Exception(String.Format("EmailRecipients.getCCAccount(): {0}", e.Message));
+            }
+            finally
+            {
+                dbCommand.Dispose();
+                dbConnection.Close();
+                dbConnection.Dispose();
             }
         }
     }
