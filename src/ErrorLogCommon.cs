@@ -42,9 +42,9 @@ namespace ZenriLia
                 sSQL = "SELECT tblBEerrorlog.lngKeyID, tblBEerrorlog.lngErrorNumber, tblBEerrorlog.dtmDate, tblBEerrorlog.strUserName, tblBEerrorlog.strCurrentDB, tblBEerrorlog.strObjectType, tblBEerrorlog.strObjectName, tblBEerrorlog.strErrorMessage FROM tblBEerrorlog ";
                 // Both bounds are formatted as yyyy-MM-dd with no time part. tblSettings[0] is
                 // read here before the row count is checked further down.
-                sSQL += string.Format("WHERE (((tblBEerrorlog.dtmDate) Between {2}{0}{2} And {2}{1}{2})) ORDER BY lngKeyID"
+                sSQL += string.Format("WHERE (((tblBEerrorlog.dtmDate) >= {2}{0}{2} And (tblBEerrorlog.dtmDate) < {2}{1}{2})) ORDER BY lngKeyID"
                     ,Convert.ToDateTime(dsRecords.tblSettings[0].startdate).ToString("yyyy-MM-dd")
-                    ,Convert.ToDateTime(dsRecords.tblSettings[0].enddate).ToString("yyyy-MM-dd")
+                    ,Convert.ToDateTime(dsRecords.tblSettings[0].enddate).AddDays(1).ToString("yyyy-MM-dd")
                     ,strCrit);
 
                 dataReader = db.getDataReader(dbCommand, sSQL);
@@ -141,8 +141,8 @@ namespace ZenriLia
         public static void doXML_WithFilters(string sMSUser, string sStartingDateTime)
         {
             string sSQL = "";
-            // Single quotes are always used here, whatever the database type.
-            string strCrit = "'";
+            // criteria delimiter
+            string strCrit = db.iDatabaseType == 1 ? "#" : "'";
 
             DataSetErrorLog dsResults = new DataSetErrorLog();
             OleDbConnection dbConn = new OleDbConnection(db.ConnectionString);
