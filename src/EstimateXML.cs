@@ -145,10 +145,10 @@ namespace ZenriLia
                     }
 
                     // Custom Fields that are set to always print
-                    sSQL = "SELECT tblServiceTaskUserFields.lngTaskID, tblServiceUserFields.strLabel, tblServiceTaskUserFields.strValue FROM tblServiceUserFields LEFT JOIN tblServiceTaskUserFields ON tblServiceUserFields.lngFieldID = tblServiceTaskUserFields.lngFieldID ";
-                    // The "Is Null" branch keeps always-print fields that have no value for any
-                    // task, so their labels still appear.
-                    sSQL += string.Format("WHERE (((tblServiceUserFields.ysnPrintAlways)<>0) AND ((tblServiceTaskUserFields.lngTaskID)={0} Or (tblServiceTaskUserFields.lngTaskID) Is Null))", SqlNumber(sTaskID));
+                    sSQL = string.Format("SELECT TaskValues.lngTaskID, tblServiceUserFields.strLabel, TaskValues.strValue FROM tblServiceUserFields LEFT JOIN (SELECT * FROM tblServiceTaskUserFields WHERE lngTaskID={0}) AS TaskValues ON tblServiceUserFields.lngFieldID = TaskValues.lngFieldID ", SqlNumber(sTaskID));
+                    // Only this task's values are joined, so always-print fields that have no
+                    // value for this task still appear with their labels.
+                    sSQL += "WHERE (((tblServiceUserFields.ysnPrintAlways)<>0))";
 
                     dataReader = db.getDataReader(dbCommand, sSQL);
                     while (dataReader.Read())
