@@ -149,6 +149,7 @@ namespace ZenriLia
 							cur2["WarehouseID"] = sWarehouseID;
 							cur2["CategoryName"] = sCategoryName;
 							ds.tblInventoryStockProf.AddtblInventoryStockProfRow(cur2);
+							addWarehouse(sWarehouseID, ds, dbConn);
 							// Serialized items get their tblStockItemsWarehouse rows from the
 							// serial loop below, one per warehouse that holds serials, instead of
 							// from here.
@@ -169,9 +170,6 @@ namespace ZenriLia
 							}
 						}
 						dbDataReader.Close();
-						// Only the warehouse from the last stock row read is added here. If no row
-						// was read, it is whatever value an earlier item left behind.
-						addWarehouse(sWarehouseID, ds, dbConn);
 					}
 					catch(ConstraintException ex)
 					{
@@ -257,7 +255,10 @@ namespace ZenriLia
 				catch(Exception ex)
 				{
 					Program.WriteError(String.Format("InventoryCommon.doXML{0}\r\n SQL = {1}", ex.Message,tmpSQl));
-					dbDataReader.Close();
+					if (dbDataReader != null)
+					{
+						dbDataReader.Close();
+					}
 				}
 			}
 			// Mode 1 adds quantity on order per warehouse from approved, open and unreceived POs.
@@ -298,7 +299,11 @@ namespace ZenriLia
 					sTempInventoryItemNo = rowsInv[k].Field<string>("ItemNumber");
 					try
 					{		
-						dr.SetField<double>("dblQOO",Convert.ToDouble(ds.tblInventoryStockProf.Compute("SUM(dblWarehouseQOO)", String.Format("ItemNumber='{0}'", sTempInventoryItemNo))));
+						object oQOO = ds.tblInventoryStockProf.Compute("SUM(dblWarehouseQOO)", String.Format("ItemNumber='{0}'", sTempInventoryItemNo));
+						if (oQOO != null && oQOO != DBNull.Value)
+						{
+							dr.SetField<double>("dblQOO",Convert.ToDouble(oQOO));
+						}
 						sTemp = "SELECT Sum(tblSalesOrderLineItem.dblTotalQuantityOrdered) AS Qty FROM tblSalesOrder INNER JOIN tblSalesOrderLineItem ON tblSalesOrder.strSalesOrderNumber = tblSalesOrderLineItem.strSalesOrderNumber ";
 						sTemp += "WHERE (((tblSalesOrder.strType)='I') AND ((tblSalesOrder.ysnPrinted)<>0) AND ((tblSalesOrder.ysnConverted)=0) AND ((tblSalesOrder.strStatus) Is Null Or (tblSalesOrder.strStatus)<>'VOID')) ";
 						sTemp += String.Format("GROUP BY tblSalesOrderLineItem.strItemNumber HAVING (((tblSalesOrderLineItem.strItemNumber)='{0}'))",escapeSQL(sTempInventoryItemNo));
