@@ -92,6 +92,7 @@ namespace ZenriLia
                 catch (Exception ex)
                 {
                     Program.WriteError(string.Format("MeterUsageXML.doXML {0}", ex.Message));
+                    if (dr != null && !dr.IsClosed) dr.Close();
                 }
             }
 
