@@ -328,6 +328,7 @@ namespace ZenriLia
 
                 // The header and root element must be written before the loop, and the closing tag
                 // after it, or the index is not valid XML.
+                File.Delete(Program.sInstallDir + "BatchProcess.index");
                 Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
                 Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
 
@@ -345,7 +346,11 @@ namespace ZenriLia
                     // here.
                     Program.sSharedFileName = String.Format("{0}-{1}", sReport.Substring(0, sReport.IndexOf(".")), sFilter);
                     // create xml file output
+                    string sXmlFile = String.Format("{0}{1}.xml", Program.sListeningFolder + "\\", Program.sSharedFileName);
+                    if (ysnXMLDataset) File.Delete(sXmlFile);
                     doXML(sFilter, true, ysnXMLDataset, null);
+                    // doXML logs its own errors; an entry whose XML was not produced gets no index record
+                    if (ysnXMLDataset && !File.Exists(sXmlFile)) continue;
 
                     // If the .repx copy fails, the XML file is still written, but no index entry
                     // is made for it.
