@@ -23,9 +23,10 @@ namespace ZenriLia
 
             if (ysnXMLDataset == true)
             {
+                System.Data.OleDb.OleDbConnection conn = null;
                 try
                 {
-                    System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(db.ConnectionString);
+                    conn = new System.Data.OleDb.OleDbConnection(db.ConnectionString);
                     conn.Open();
 
                     DataSetLabel ds = new DataSetLabel();
@@ -85,6 +86,13 @@ namespace ZenriLia
                 catch (Exception ex)
                 {
                     Program.WriteError(string.Format("PartLabel.doXML{0}\r\n ", ex.Message));
+                }
+                finally
+                {
+                    if (conn != null)
+                    {
+                        conn.Dispose();
+                    }
                 }
             }               
         }
