@@ -161,6 +161,7 @@ namespace ZenriLia
                 }
                 catch (Exception ex)
                 {
+                    if (dr != null && !dr.IsClosed) dr.Close();
                     Program.WriteError(string.Format("PartsUsedCommon.doXML {0}", ex.Message));
                 }
             }
