@@ -33,6 +33,8 @@ namespace ZenriLia
                 {
                     // sLinkID is an invoice number here, used as text with quotes doubled.
                     sID = dsRecords.tblRecords[h].sLinkID.ToString();
+                    sSaleman = "";
+                    sCustomerID = "";
 
                     #region tblInvoice
                     // Loads db.tblInvoice_FieldList, whose column order must match tblInvoice for
@@ -126,8 +128,7 @@ namespace ZenriLia
                         {
                             nr[f] = dr.GetValue(f);
                             // The salesman and customer come from earlier in the same record; if
-                            // those queries return nothing they are empty or left from the
-                            // previous record.
+                            // those queries return nothing they are empty.
                             nr["strSalesman"] = sSaleman;
                             nr["CustomerID"] = sCustomerID;
                         }
@@ -138,6 +139,10 @@ namespace ZenriLia
                 }
                 catch (Exception ex)
                 {
+                    if (dr != null && !dr.IsClosed)
+                    {
+                        dr.Close();
+                    }
                     Program.WriteError(string.Format("PaymentsCommon.doXML {0}", ex.Message));
                 }
             }
