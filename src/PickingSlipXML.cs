@@ -14,6 +14,8 @@ namespace ZenriLia
     /// </summary>
     class PickingSlipXML
     {
+        private static bool ysnXMLFailed = false;
+
         /// <summary>
         /// sTransactionNumber must be an integer service task ID. When ysnXMLDataset is false,
         /// nothing is written at all.
@@ -27,6 +29,7 @@ namespace ZenriLia
             string sSalesOrderNumber = "";
             string sCustomerPO = "";
             string sTaskNumber = "";
+            ysnXMLFailed = false;
 
             if (!ysnXMLDataset)
                 return;
@@ -201,7 +204,7 @@ namespace ZenriLia
 
                 dbConn.Close();
             }
-            catch (Exception ex) { Program.WriteError(String.Format("PickingSlipXML{0}\r\n SQL = {1}", ex.Message, sQuery)); }
+            catch (Exception ex) { ysnXMLFailed = true; Program.WriteError(String.Format("PickingSlipXML{0}\r\n SQL = {1}", ex.Message, sQuery)); }
 
         }
 
@@ -255,6 +258,8 @@ namespace ZenriLia
                     // P2 is passed as the item number, and the "PO" source selects the single-item
                     // query using quantity dQty.
                     PickingSlipXML.doXML(sRecord, true, ysnXMLDataset, "PO", sTaskID, dQty);
+                    if (ysnXMLFailed)
+                        continue;
 
                     // The index entry is skipped when the .repx cannot be copied. The XML data
                     // file has already been written by then.
