@@ -43,9 +43,16 @@ namespace ZenriLia
                     // Output is <listening folder>\<shared name>.xml, the name the viewer pairs
                     // with the copied .repx.
                     FileStream fInvoice = new FileStream(string.Format(@"{0}{1}.xml", Program.sListeningFolder + @"\", Program.sSharedFileName), FileMode.Create);
-
-                    // Write the xml data. 
-                    dsProfitability.WriteXml(fInvoice, System.Data.XmlWriteMode.WriteSchema);
+                    try
+                    {
+                        // Write the xml data. 
+                        dsProfitability.WriteXml(fInvoice, System.Data.XmlWriteMode.WriteSchema);
+                    }
+                    finally
+                    {
+                        fInvoice.Close();
+                        fInvoice.Dispose();
+                    }
 
                 }
                 catch (Exception ex)
