@@ -391,10 +391,10 @@ namespace ZenriLia
 			}
             catch (Exception ex)
             {
-                // Errors are logged here rather than returned, so the method reports true even
-                // when the copy failed.
+                // Errors are logged here and the method reports false when the copy failed.
                 Console.WriteLine(string.Format("ERROR: {0}", ex.Message));
                 WriteError(string.Format("copyRepxFile{0}\r\n ", ".repx file (" + sReportName + ") " + ex.Message));
+                return false;
             }
 
             return true;
