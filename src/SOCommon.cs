@@ -33,7 +33,7 @@ namespace ZenriLia
             OleDbCommand command2 = new OleDbCommand();
             command1.Connection = conn;
             command2.Connection = conn;
-            OleDbDataReader reader1;
+            OleDbDataReader reader1 = null;
             OleDbDataReader reader2 = null;
             string sFileName;
 
@@ -63,7 +63,7 @@ namespace ZenriLia
                         sTransNumber = reader1["strBillTo"].ToString();
                         sShipTo = reader1["strShipTo"].ToString();
                         sDepartment = reader1["sDeptReference"].ToString();
-                        dblExchangeRate = System.Convert.ToDouble(reader1["dblExchangeRate"]);
+                        dblExchangeRate = reader1["dblExchangeRate"] == System.DBNull.Value ? 0 : System.Convert.ToDouble(reader1["dblExchangeRate"]);
                         sSalesman = reader1["strSalesman"].ToString();
 
                         sOrderType = reader1["strType"].ToString();
@@ -116,11 +116,11 @@ namespace ZenriLia
                     else if (sOrderType == "I")
                     {
                         sSQLStatement = "SELECT tblSalesOrderLineItem.strSalesOrderNumber, tblSalesOrderLineItem.strItemNumber, tblSalesOrderLineItem.strDescription, tblSalesOrderLineItem.dblTotalQuantityOrdered, tblSalesOrderLineItem.strUnit, tblSalesOrderLineItem.dblPriceConverted, tblInventoryStockProf.strBinLocation, tblSalesOrderLineItem.ysnRental, tblMCMN.strModelClass, tblMCMN.strModelNumber, tblSalesOrderLineItem.ysnSerialized ";
-                        sSQLStatement += "FROM (tblInventoryStockProf RIGHT JOIN tblSalesOrderLineItem ON tblInventoryStockProf.ItemNumber = tblSalesOrderLineItem.strItemNumber) INNER JOIN (tblMCMN INNER JOIN tblInventory ON tblMCMN.lngMCMNID = tblInventory.lngMCMNID) ON tblSalesOrderLineItem.strItemNumber = tblInventory.ItemNumber ";
+                        sSQLStatement += "FROM ((SELECT ItemNumber, strBinLocation FROM tblInventoryStockProf WHERE WarehouseID='MAIN') AS tblInventoryStockProf RIGHT JOIN tblSalesOrderLineItem ON tblInventoryStockProf.ItemNumber = tblSalesOrderLineItem.strItemNumber) INNER JOIN (tblMCMN INNER JOIN tblInventory ON tblMCMN.lngMCMNID = tblInventory.lngMCMNID) ON tblSalesOrderLineItem.strItemNumber = tblInventory.ItemNumber ";
                         // Only bin locations from the MAIN warehouse qualify. The inner joins to
                         // tblInventory and tblMCMN drop any line whose item has no inventory or
                         // model record.
-                        sSQLStatement += string.Format("WHERE (((tblSalesOrderLineItem.strSalesOrderNumber)='{0}') AND ((tblInventoryStockProf.WarehouseID)='MAIN')) ORDER BY tblSalesOrderLineItem.intSortOrder, tblSalesOrderLineItem.lngLineNumber;", EscapeSql(sNumber));
+                        sSQLStatement += string.Format("WHERE (((tblSalesOrderLineItem.strSalesOrderNumber)='{0}')) ORDER BY tblSalesOrderLineItem.intSortOrder, tblSalesOrderLineItem.lngLineNumber;", EscapeSql(sNumber));
                     }
                     else if (sOrderType == "SI")//Sales items don't have line items like the rest
                     {
@@ -225,6 +225,10 @@ namespace ZenriLia
                 }
                 catch (System.Exception ex)
                 {
+                    if (reader1 != null && !reader1.IsClosed)
+                    {
+                        reader1.Close();
+                    }
                     // A failure on one order is logged with its number and the loop moves on to
                     // the next order. Rows already added for that order stay in the data set.
                     Program.WriteError(string.Format("SOCommon.doXML {0} {1}", sNumber, ex.Message));
