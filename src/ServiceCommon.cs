@@ -105,6 +105,8 @@ namespace ZenriLia
                     int lngResolutionCodeID = 0;
                     string sResolutionCode = "";
                     sProviderID = "";
+                    lngSEID = 0;
+                    lngSECID = 0;
 
 
 
@@ -2144,7 +2146,7 @@ namespace ZenriLia
                         double dblTemp5 = Convert.ToDouble(ds.tblServiceTaskTech.Compute("SUM(dblTravelLaborCharge)", sTEMP));
 
                         //Mileage Charge
-                        double dblTemp6 = Convert.ToInt16(ds.tblServiceTaskTech.Compute("SUM(dblMileageCharge)", sTEMP));
+                        double dblTemp6 = Convert.ToDouble(ds.tblServiceTaskTech.Compute("SUM(dblMileageCharge)", sTEMP));
 
                         DataRow[] arrTech1;
                         double dblPM = 0;
@@ -2315,6 +2317,17 @@ namespace ZenriLia
                     {
                         // This loop must use the same multiplier rules as the totalling loop
                         // above, so that the scaled shares add up to no more than the pool.
+                        if (sTaskType.ToUpper().Equals("PRESSURE GEAR ONLY"))
+                        {
+                            if (rates[0].Field<string>("sPosition").ToUpper().Equals("GENERAL OPERATOR (GO)"))
+                            {
+                                dblMultiplyer2 = 2;
+                            }
+                            else
+                            {
+                                dblMultiplyer2 = 0.5;
+                            }
+                        }
                         dblRate = rates[0].Field<double>("dblBonus") * dblMultiplyer2;
                     }
                     // The technician's share is the invoice total times their rate times the pool
@@ -2406,6 +2419,8 @@ namespace ZenriLia
                 }
 
 
+                aOleDbDataReader1.Close();
+                aOleDbCommand1.Dispose();
                 return iCount;
 
 
@@ -2429,6 +2444,8 @@ namespace ZenriLia
             // at this point.
             if (dblHours == 0)
             {
+                aOleDbCommand.Dispose();
+                aOleDbConnection.Close();
                 return 0;
             }
             double dblBilledDollars = 0;
@@ -2557,6 +2574,11 @@ namespace ZenriLia
             catch (Exception e1)
             {
                 Program.WriteError(string.Format("EstimateXML.CalcBilledDollars{0}", e1.Message));
+            }
+            finally
+            {
+                aOleDbCommand.Dispose();
+                aOleDbConnection.Close();
             }
             return dblBilledDollars;
         }
