@@ -497,7 +497,7 @@ namespace ZenriLia
                     // The failing SQL text is logged together with the message, to help trace
                     // which query broke.
                     Program.WriteError(string.Format("ServiceInvoice.doXML{0}\r\n SQL = {1}", liErr.Message,sSQL));
-                    dr.Close();
+                    if (dr != null) dr.Close();
                 }
             }
 
