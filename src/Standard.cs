@@ -244,9 +244,9 @@ namespace ZenriLia
                   break;
 
                 case Enumerations.DateIdentifierEnum.LabourBurden:
-                  // long.Parse accepts whole numbers only. A burden such as "12.5" throws
-                  // FormatException. No WHERE text is produced for this identifier.
-                  laborBurden = long.Parse(standardReport.tblSettings[0].laborburden);
+                  // The burden may be fractional, such as "12.5". No WHERE text is produced for
+                  // this identifier.
+                  laborBurden = double.Parse(standardReport.tblSettings[0].laborburden);
                   break;
 
                 case Enumerations.DateIdentifierEnum.LabourBurdenExt:
@@ -373,7 +373,7 @@ namespace ZenriLia
                 }
                 else
                 {
-                  sqlWhere = sqlWhere + " AND (tblServiceEquipmentContract.ysnCancelled = 0) AND (tblServiceEquipmentContract.ysnActive <> 0) AND (tblServiceEquipmentContract.intLabourIncludedFlag>=2) OR (tblServiceEquipmentContract.intTravelIncludedFlag>=2))";
+                  sqlWhere = sqlWhere + " AND (tblServiceEquipmentContract.ysnCancelled = 0) AND (tblServiceEquipmentContract.ysnActive <> 0) AND ((tblServiceEquipmentContract.intLabourIncludedFlag>=2) OR (tblServiceEquipmentContract.intTravelIncludedFlag>=2)))";
                 }
                 break;
 
@@ -438,7 +438,7 @@ namespace ZenriLia
                 }
                 else
                 {
-                  sqlWhere = sqlWhere + " AND ((tblInvoice.ysnPrinted <> 0) AND (tblInvoice.strStatus<>'VOID' Or tblInvoice.strStatus Is Null) AND (tblInvoice.strTyp)='PB'))) ";
+                  sqlWhere = sqlWhere + " AND ((tblInvoice.ysnPrinted <> 0) AND (tblInvoice.strStatus<>'VOID' Or tblInvoice.strStatus Is Null) AND (tblInvoice.strType='PB'))) ";
                 }
                 break;
 
@@ -522,7 +522,7 @@ namespace ZenriLia
                 {
                   sqlWhere = sqlWhere + " WHERE (tblInventory.ItemNumber <> 'ZPurgedItem') AND (tblInventory.iItemType = 1) ";
                 }
-                if (category == "Service")
+                if (category == "Service" && sqlWhere == ")")
                 {
                   sqlWhere = "WHERE ";
                 }
@@ -856,7 +856,7 @@ namespace ZenriLia
                 monthColumn = "," + filterField;
               }
               sqlSelect = $"SELECT tblServiceEquipment.lngSEID, tblServiceEquipmentContract.lngSECID, tblServiceEquipment.lngMCMNID {monthColumn} FROM tblServiceEquipment INNER JOIN (tblServiceEquipmentContract INNER JOIN tblServiceEquipmentContractAccessory ON tblServiceEquipmentContract.lngSECID = tblServiceEquipmentContractAccessory.lngSECID) ON tblServiceEquipment.lngSEID = tblServiceEquipmentContractAccessory.lngSEID ";
-              reader = db.getDataReader(command, $"{sqlSelect}{sqlWhere}");
+              reader = db.getDataReader(command, $"{sqlSelect}{((sqlWhere == "WHERE   ") ? "" : sqlWhere)}");
               while (reader.Read())
               {
                 DataSetStandardReport.tblRecordsRow accessoryRow = standardReport.tblRecords.NewtblRecordsRow();
@@ -1315,6 +1315,8 @@ namespace ZenriLia
             row.sLinkID = Convert.ToString(reader["lngServiceTaskID"]);
             standardReport.tblRecords.AddtblRecordsRow(row);
           }
+          reader.Close();
+          command.Dispose();
         }
         catch (Exception)
         {
@@ -1341,6 +1343,8 @@ namespace ZenriLia
             inventoryRow.sLinkID = Convert.ToString(inventoryReader["ItemNumber"]);
             standardReport.tblRecords.AddtblRecordsRow(inventoryRow);
           }
+          inventoryReader.Close();
+          inventoryCommand.Dispose();
         }
         catch (Exception)
         {
@@ -1351,6 +1355,7 @@ namespace ZenriLia
           InventoryCommon.doXML_withFilter(5, standardReport, 0, "");
         }
       }
+      selectConnection.Dispose();
       standardReport.Dispose();
     }
   }
