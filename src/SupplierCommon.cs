@@ -74,12 +74,10 @@ namespace ZenriLia
 						sSQL += $"WHERE (((tblRequesterSuppliers.CustomerID)='{safeSupplierID}'))";
 
 						dr = db.getDataReader(cmd, sSQL);
-						dr.Read();
 
-						if (dr.HasRows == true)
+						while (dr.Read())
 						{
-							// Only the first contact found is added per supplier, even when
-							// several share this CustomerID.
+							// One contact row is added for each contact sharing this CustomerID.
 							var newrow = dsSuppliers.tblRequester.NewtblRequesterRow();
 
 							for (var i = 0; i < dr.FieldCount; i++)
@@ -108,7 +106,7 @@ namespace ZenriLia
 					// Other errors are logged with the failing SQL and the loop continues with the
 					// next record.
 					Program.WriteError($"SupplierCommon.doXML{Ex.Message}\r\n SQL = {sSQL}");
-					dr.Close();
+					dr?.Close();
 				}
 			}
 
