@@ -52,8 +52,8 @@ namespace ZenriLia
                         while (dataReader.Read())
                         {
                             sItemQty = dataReader["strSerialNumber"].ToString();
-                            dQuantity = Convert.ToDouble(dataReader["dblQuantity"]);
-                            dPrice = Convert.ToDouble(dataReader["dblCost"]);
+                            dQuantity = Convert.IsDBNull(dataReader["dblQuantity"]) ? 0 : Convert.ToDouble(dataReader["dblQuantity"]);
+                            dPrice = Convert.IsDBNull(dataReader["dblCost"]) ? 0 : Convert.ToDouble(dataReader["dblCost"]);
                             dYorN = Convert.ToBoolean(dataReader["ysnSerialized"]);
                             // The first row only loads the tax codes of its item. Its item number
                             // then equals sItemSelected, so the else branch below checks it for
@@ -499,6 +499,10 @@ namespace ZenriLia
             catch (ConstraintException)
             {
                 
+            }
+            finally
+            {
+                if (dataReader != null && !dataReader.IsClosed) dataReader.Close();
             }
         }
     }
