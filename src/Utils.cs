@@ -69,9 +69,8 @@ namespace ZenriLia
             }
 
             findTimeOff = "SELECT tblProvidersTimeOff.lngID FROM tblProvidersTimeOff ";
-            // The date is written in short date format from the current culture, unlike the
-            // yyyy-MM-dd used in IsHoliday.
-            findTimeOff += String.Format("WHERE (((tblProvidersTimeOff.ProviderID)='{0}') AND ((tblProvidersTimeOff.dtmStartDate)<={2}{1}{2}) AND ((tblProvidersTimeOff.dtmEndDate)>={2}{1}{2}))", EscapeSql(sProviderID), date.ToShortDateString(), dateDelim);
+            // The date is written as yyyy-MM-dd, as in IsHoliday.
+            findTimeOff += String.Format("WHERE (((tblProvidersTimeOff.ProviderID)='{0}') AND ((tblProvidersTimeOff.dtmStartDate)<={2}{1}{2}) AND ((tblProvidersTimeOff.dtmEndDate)>={2}{1}{2}))", EscapeSql(sProviderID), date.ToString("yyyy-MM-dd"), dateDelim);
             timeOff = db.getDataField2(findTimeOff);
 
 
@@ -111,10 +110,6 @@ namespace ZenriLia
                     TaskStartDate = TaskStartDate.Add(TaskStartTime);
                     DateTime RunningDateTemp = RequestStartDate.Add(RequestStartTime);
                     TimeSpan EmptyTime = new TimeSpan(0, 0, 0);
-                    // These overwrite the shared static values, so a stored 7 becomes 0 for every
-                    // later caller, not just this one.
-                    BeginWorkWeek = ConvertToCSharpDayOfWeek(BeginWorkWeek);
-                    EndWorkWeek = ConvertToCSharpDayOfWeek(EndWorkWeek);
                     int iCounter = 0;
                     DateTime RunningDateTime1 = RunningDateTemp;
 
@@ -168,6 +163,8 @@ namespace ZenriLia
                                     // Only a time inside the work day adds minutes, up to
                                     // EndWorkDay; a request logged after hours adds nothing that
                                     // day.
+                                    if (RunningDateTemp.TimeOfDay < BeginWorkDay)
+                                        RunningDateTemp = RunningDateTemp.Date + BeginWorkDay;
                                     if (RunningDateTemp.TimeOfDay >= BeginWorkDay && RunningDateTemp.TimeOfDay <= EndWorkDay)
                                     {
                                         DateTime RunningDateTime3 = DateTime.MinValue;
@@ -304,8 +301,7 @@ namespace ZenriLia
                 if (!IsHoliday(date.Date))
                 {
 
-                    // This uses BeginWorkWeek and EndWorkWeek as stored; isWorkingDate and
-                    // MILL_CalculateResponseTime may already have turned a 7 into 0.
+                    // This uses BeginWorkWeek and EndWorkWeek as stored.
                     if ((int)date.DayOfWeek + 1 >= BeginWorkWeek && !((int)date.DayOfWeek + 1 > EndWorkWeek))
                     {
                         iCount++;
@@ -361,8 +357,6 @@ namespace ZenriLia
         {
             try
             {
-                BeginWorkWeek = ConvertToCSharpDayOfWeek(BeginWorkWeek);
-                EndWorkWeek = ConvertToCSharpDayOfWeek(EndWorkWeek);
                 if ((int)dtmDate.DayOfWeek + 1 >= BeginWorkWeek && !((int)dtmDate.DayOfWeek + 1 > EndWorkWeek))
                 {
                     return true;
