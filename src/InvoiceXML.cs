@@ -552,8 +552,8 @@ namespace ZenriLia
 						}
 
 						//CUSTOM FIELDS (ALWAYS PRINTED)
-						sSQL="SELECT tblServiceTaskUserFields.lngTaskID, tblServiceUserFields.strLabel, tblServiceTaskUserFields.strValue FROM tblServiceUserFields LEFT JOIN tblServiceTaskUserFields ON tblServiceUserFields.lngFieldID = tblServiceTaskUserFields.lngFieldID ";
-						sSQL+=string.Format("WHERE (((tblServiceUserFields.ysnPrintAlways)<>0) AND ((tblServiceTaskUserFields.lngTaskID)={0} Or (tblServiceTaskUserFields.lngTaskID) Is Null))", iReportID);
+						sSQL=string.Format("SELECT TaskValues.lngTaskID, tblServiceUserFields.strLabel, TaskValues.strValue FROM tblServiceUserFields LEFT JOIN (SELECT * FROM tblServiceTaskUserFields WHERE lngTaskID={0}) AS TaskValues ON tblServiceUserFields.lngFieldID = TaskValues.lngFieldID ", iReportID);
+						sSQL+="WHERE (((tblServiceUserFields.ysnPrintAlways)<>0))";
 						dr=db.getDataReader(dbComm,sSQL);
 						while(dr.Read())
 						{

@@ -532,10 +532,10 @@ namespace ZenriLia
                         getLastSETask(sShipToID, sTaskID, lngSEID, dtmTaskStartDate, dbCommand, ds);
                     }
 
-                    sql = "SELECT tblServiceTaskUserFields.lngTaskID, tblServiceUserFields.strLabel, tblServiceTaskUserFields.strValue FROM tblServiceUserFields LEFT JOIN tblServiceTaskUserFields ON tblServiceUserFields.lngFieldID = tblServiceTaskUserFields.lngFieldID ";
-                    // Print-always fields also appear when they have no value for the task. The
-                    // left join gives a null lngTaskID for them.
-                    sql += string.Format("WHERE (((tblServiceUserFields.ysnPrintAlways)<>0) AND ((tblServiceTaskUserFields.lngTaskID)={0} Or (tblServiceTaskUserFields.lngTaskID) Is Null))", sTaskID);
+                    sql = string.Format("SELECT TaskValues.lngTaskID, tblServiceUserFields.strLabel, TaskValues.strValue FROM tblServiceUserFields LEFT JOIN (SELECT * FROM tblServiceTaskUserFields WHERE lngTaskID={0}) AS TaskValues ON tblServiceUserFields.lngFieldID = TaskValues.lngFieldID ", sTaskID);
+                    // Print-always fields also appear when they have no value for the task. Only
+                    // this task's values are joined, which gives a null lngTaskID for them.
+                    sql += "WHERE (((tblServiceUserFields.ysnPrintAlways)<>0))";
                     dr = db.getDataReader(dbCommand, sql);
                     while (dr.Read())
                     {
