@@ -702,6 +702,7 @@ namespace ZenriLia
 				sCCAccount = EmailRecipients.getCCAccount();
 				// The XML header and root are written before the loop, and the closing tag after
 				// it. An exception inside the loop skips the closing tag and the move.
+				File.Delete(Program.sInstallDir + "BatchProcess.index");
 				Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
                 Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
 				for (int iRow = 0; iRow < dataSetPrintFilter.tblFilter.Count; iRow++)

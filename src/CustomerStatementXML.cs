@@ -331,6 +331,7 @@ namespace ZenriLia
                 }
 
                 //Create an index filename that will hold our batch instructions...
+                File.Delete(Program.sInstallDir + "BatchProcess.index");
                 Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
                 Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
 

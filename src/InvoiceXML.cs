@@ -1067,6 +1067,7 @@ namespace ZenriLia
 				
 				ccAccount = EmailRecipients.getCCAccount();
 
+				File.Delete(Program.sInstallDir + "BatchProcess.index");
 				Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
 				Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
 				

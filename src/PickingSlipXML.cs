@@ -237,6 +237,7 @@ namespace ZenriLia
 
                 // The index XML is built line by line by hand, so these opening elements must be
                 // written before any entries and closed after the loop.
+                File.Delete(Program.sInstallDir + "BatchProcess.index");
                 Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
                 Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
 

@@ -423,6 +423,7 @@ namespace ZenriLia
                     FileStream.Dispose();
                 }
 
+                File.Delete(Program.sInstallDir + "BatchProcess.index");
                 Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
                 Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
                 for (int i = 0; i < ds.tblFilter.Count; i++)

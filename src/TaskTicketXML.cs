@@ -790,6 +790,7 @@ namespace ZenriLia
                     fsxmldata.Close();
                     fsxmldata.Dispose();
                 }
+                File.Delete(Program.sInstallDir + "BatchProcess.index");
                 Program.WriteToFile("<?xml version=\"1.0\" standalone=\"yes\"?>", "BatchProcess.index");
                 Program.WriteToFile("<DataSetBatchIndex xmlns=\"http://tempuri.org/DataSetBatchIndex.xsd\">", "BatchProcess.index");
 
