@@ -715,9 +715,12 @@ namespace ZenriLia
 					// the report ID. A path with no '.' throws here and ends the whole batch
 					// through the outer catch.
 					Program.sSharedFileName = $"{sReportPath.Substring(0, sReportPath.IndexOf("."))}-{sReportID}";
-					// doXML catches and logs its own errors, so a failing contract still goes on
-					// to the .repx copy and its index entry.
+					// doXML catches and logs its own errors; a contract whose XML was not produced
+					// gets no index entry.
+					string sXmlFile = $"{Program.sListeningFolder}\\{Program.sSharedFileName}.xml";
+					if (ysnXMLDataset) File.Delete(sXmlFile);
 					doXML(sReportID, true, ysnXMLDataset);
+					if (ysnXMLDataset && !File.Exists(sXmlFile)) continue;
 					if (!Program.copyRepxFile(sReportPath))
                     {
                         Program.WriteError($"ProgramThe .repx file ({sReportPath}) cannot be located or copied to local machine.\r\n ");

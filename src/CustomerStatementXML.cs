@@ -352,7 +352,11 @@ namespace ZenriLia
 
                     // doXML replaces Program.sSharedFileName only through this assignment, so it
                     // must be set first.
+                    string sXmlFile = String.Format("{0}{1}.xml", Program.sListeningFolder + "\\", Program.sSharedFileName);
+                    File.Delete(sXmlFile);
                     doXML(sCust, "CS", true, true);
+                    // doXML logs its own errors; a statement whose XML was not produced gets no index record
+                    if (!File.Exists(sXmlFile)) continue;
 
                     if (!Program.copyRepxFile(sReportID))
                     {

@@ -1107,7 +1107,11 @@ namespace ZenriLia
 					{
 						int iExtendedValue = Convert.ToInt32(db.getDataField2(string.Format("SELECT lngExtended FROM tblReport WHERE sReportPath = '{0}'", sqlText(sReportPath))));
 
+						string sXmlFile = string.Format("{0}{1}.xml", Program.sListeningFolder+"\\", Program.sSharedFileName);
+						if(ysnXMLDataset) File.Delete(sXmlFile);
 						doXML(sInvoiceNumber, sPageFrom, true, ysnXMLDataset, iExtendedValue);
+						// doXML logs its own errors; an invoice whose XML was not produced gets no index record
+						if(ysnXMLDataset && !File.Exists(sXmlFile)) continue;
 					}
 					
 					if(!Program.copyRepxFile(sReportPath))

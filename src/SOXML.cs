@@ -441,7 +441,9 @@ namespace ZenriLia
                     // without a dot makes Substring throw and ends the whole batch.
                     Program.sSharedFileName = string.Format("{0}-{1}", sReportPath.Substring(0, sReportPath.IndexOf(".")), sRepTempFileName);
                     Program.sReportName = sReportPath;
-                    doXML(sRepTempFileName, "SO" + sSQL, true, ysnUseXML, true, Program.sCompanyName);
+                    // doXML logs its own errors; an entry whose XML was not produced gets no index record
+                    if (doXML(sRepTempFileName, "SO" + sSQL, true, ysnUseXML, true, Program.sCompanyName) == null && ysnUseXML)
+                        continue;
 
                     // An entry whose report file cannot be copied is logged and left out of the
                     // index, but its XML has already been written.

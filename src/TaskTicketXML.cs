@@ -813,7 +813,9 @@ namespace ZenriLia
                     // makes Substring throw, which ends the batch.
                     Program.sSharedFileName = string.Format("{0}-{1}", sReportName.Substring(0, sReportName.IndexOf(".")), sReportID);
 
-                    TaskTicketXML.doXML(sReportPath, ysnXMLDataset, true, true);
+                    // doXML logs its own errors; an entry whose XML was not produced gets no index record
+                    if (TaskTicketXML.doXML(sReportPath, ysnXMLDataset, true, true) == null && ysnXMLDataset)
+                        continue;
 
                     // When the .repx file cannot be copied, its entry is left out of the index,
                     // although the XML for it has already been written.
