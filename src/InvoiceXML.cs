@@ -1016,6 +1016,7 @@ namespace ZenriLia
 						{
 							FileStream fs2 = new FileStream(string.Format("{0}{1}Tax.xml", Program.sListeningFolder+"\\", Program.sSharedFileName), System.IO.FileMode.Create);		
 							ds.tblReportTax.WriteXml(fs2, XmlWriteMode.WriteSchema);
+							fs2.Close();
 						}
 
 						EmailRecipients.addRecipients(271L, "INV", sInvoiceNumber, sBillToID, sShipToCustomerID, sSalesman, true);
@@ -1026,6 +1027,7 @@ namespace ZenriLia
 					{
 						FileStream fs = new FileStream(string.Format("{0}{1}.xml", Program.sListeningFolder+"\\", Program.sSharedFileName), System.IO.FileMode.Create);		
 						ds.WriteXml(fs, XmlWriteMode.WriteSchema);
+						fs.Close();
 					}
 					dbConn.Close();
 				}
@@ -1600,6 +1602,7 @@ namespace ZenriLia
 					{
 						FileStream fs = new FileStream(string.Format("{0}{1}.xml", Program.sListeningFolder+"\\", Program.sSharedFileName), System.IO.FileMode.Create);		
 						ds.WriteXml(fs, XmlWriteMode.WriteSchema);
+						fs.Close();
 					}
 					dbConn.Close();
 					dbConn.Dispose();
@@ -1952,6 +1955,7 @@ namespace ZenriLia
 					{
 						FileStream fs = new FileStream(string.Format("{0}{1}.xml", Program.sListeningFolder+"\\", Program.sSharedFileName), System.IO.FileMode.Create);		
 						ds.WriteXml(fs, XmlWriteMode.WriteSchema);
+						fs.Close();
 					}
 					dbConn.Close();
 					dbConn.Dispose();
