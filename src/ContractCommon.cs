@@ -2424,7 +2424,7 @@ namespace ZenriLia
                 catch (Exception ex)
                 {
                     Program.WriteError(string.Format("ContractCommon.doIncidentCheck{0}\r\n SQL = {1}", ex.Message, strSQL));
-                    dr.Close();
+                    dr?.Close();
                 }
             }
 

@@ -739,7 +739,7 @@ namespace ZenriLia
                 catch (Exception ex)
                 {
                     Program.WriteError(String.Format("EquipmentCommon.doXML{0}\r\n SQL = {1}", ex.Message, SQLstring));
-                    dr.Close();
+                    dr?.Close();
                 }
             }
 
@@ -960,7 +960,7 @@ namespace ZenriLia
                 catch (Exception ex)
                 {
                     Program.WriteError(String.Format("EquipmentCommon.doXML{0}\r\n SQL = {1}", ex.Message, SQLstring));
-                    dr.Close();
+                    dr?.Close();
                 }
             }
 
@@ -1158,7 +1158,7 @@ namespace ZenriLia
                 catch (Exception ex)
                 {
                     Program.WriteError(String.Format("EquipmentCommon.doXML_MEAN{0}\r\n SQL = {1}", ex.Message, SQLstring));
-                    dr.Close();
+                    dr?.Close();
                 }
             }
 

@@ -345,7 +345,7 @@ namespace ZenriLia
                     // The message includes the SQL text that was last built, to show which query
                     // failed.
                     Program.WriteError(string.Format("ProfitabilityCommon.doXML_SEC_withFilter{0}\r\n SQL = {1}", e.Message, sSQL));
-                    objRst.Close();
+                    objRst?.Close();
                 }
             }
             // summarizing from AddSummaryInfo()
@@ -663,7 +663,7 @@ namespace ZenriLia
                 catch (Exception e)
                 {
                     Program.WriteError(string.Format("ProfitabilityCommon.doXML_SE_withFilter{0}\r\n SQL = {1}", e.Message, sSQL));
-                    objRst.Close();
+                    objRst?.Close();
                 }
                 ;
             }//main for

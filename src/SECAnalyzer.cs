@@ -217,7 +217,7 @@ namespace ZenriLia
             catch (Exception ex)
             {
                 // If the reader was never opened, dr is still null here.
-                dr.Close();
+                dr?.Close();
             }
 
         }
@@ -258,7 +258,7 @@ namespace ZenriLia
             }
             catch (Exception ex)
             {
-                dr.Close();
+                dr?.Close();
                 return 0;
             }
 
