@@ -33,6 +33,8 @@ namespace ZenriLia.Tests
                 "<DataSetPrintFilter xmlns=\"http://tempuri.org/DataSetPrintFilter.xsd\">" +
                 "<tblFilter><P1>PO5001</P1><P2>PurchaseOrder.repx</P2><P3>Print</P3></tblFilter>" +
                 "<tblFilter><P1>PO5002</P1><P2>PurchaseOrder.repx</P2><P3>Email</P3></tblFilter></DataSetPrintFilter>");
+            // An earlier batch that failed left its index unfinished; the new batch starts its own.
+            File.WriteAllText(Program.InstallDir + "BatchProcess.index", "<?xml version=\"1.0\" standalone=\"yes\"?>\r\n<DataSetBatchIndex>\r\n");
             Program.Run("PO", "", "batch", "PurchaseOrder.repx");
             var index = Program.Written("batch", "BatchProcess.index");
             Assert.Equal(new[] { "PO5001", "PO5002" }, Program.Values(index, "sreportid"));

@@ -118,11 +118,9 @@ namespace ZenriLia.Tests
 
         /// <summary>
         /// Leaves a request file of tests/data in the install folder under the name the code reads.
-        /// A BatchProcess.index left there by an earlier batch would be appended to, so it goes.
         /// </summary>
         public static void RequestFile(string file, string name = "PrintFilter.index")
         {
-            File.Delete(InstallDir + "BatchProcess.index");
             File.Copy(Path.Combine(Data, file), InstallDir + name, true);
         }
 

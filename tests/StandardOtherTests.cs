@@ -148,7 +148,7 @@ namespace ZenriLia.Tests
         {
             var doc = Report("OTSuppliers.repx", "S", "OTS1", "OTS2", "OTS3");
             Assert.Equal(new[] { "OTS1", "OTS2" }, Program.Column(doc, "tblSuppliers", "SupplierID"));
-            Assert.Equal(new[] { "Opal" }, Program.Column(doc, "tblRequester", "FirstName"));
+            Assert.Equal(new[] { "Opal", "Otto" }, Program.Column(doc, "tblRequester", "FirstName"));
         }
 
         [Fact]
@@ -166,9 +166,9 @@ namespace ZenriLia.Tests
         public void The_back_end_error_log_lists_the_errors_of_the_date_range()
         {
             var doc = Report("OTBackEndErrors.repx", "");
-            Assert.Equal(new[] { "9001", "9002" }, Program.Column(doc, "ErrorLog", "KeyID"));
-            Assert.Equal(new[] { "3021", "94" }, Program.Column(doc, "ErrorLog", "ErrorNumber"));
-            Assert.Equal(new[] { "frmInvoice", "modPost" }, Program.Column(doc, "ErrorLog", "ObjectName"));
+            Assert.Equal(new[] { "9001", "9002", "9004" }, Program.Column(doc, "ErrorLog", "KeyID"));
+            Assert.Equal(new[] { "3021", "94", "91" }, Program.Column(doc, "ErrorLog", "ErrorNumber"));
+            Assert.Equal(new[] { "frmInvoice", "modPost", "modClose" }, Program.Column(doc, "ErrorLog", "ObjectName"));
             Assert.StartsWith("2001-02-01T00:00:00", Program.Column(doc, "tblMiscellaneous", "dtmStartDate")[0]);
         }
 

@@ -154,6 +154,7 @@ namespace ZenriLia.Tests
             Assert.Equal(new[] { "SV7001-1" }, Branch(6, 3, 3));               // billed
             Assert.Equal(new[] { "SV7001-1", "SV7002-1" }, Branch(6, 3, 30));  // closed or closed on the web
             Assert.Equal(new[] { "SV7002-1" }, Branch(6, 3, 21));              // request closed
+            Assert.Equal(new[] { "SV7001-1" }, Branch(2, 6, 0, "2026-03-03")); // any other status keeps the date test
         }
 
         [Fact]

@@ -33,7 +33,7 @@ INSERT INTO "tblSuppliers" ("SupplierID", "SupplierName", "City", "ysnActive", "
     ('OTS2', 'Onyx Toner', 'Owen Sound', true, 9001, 2000),
     ('OTS3', 'Obsolete Imports', 'Orono', false, 9001, 0);
 INSERT INTO "tblRequesterSuppliers" ("CustomerID", "FirstName", "LastName", "ysnMainContact") VALUES
-    ('OTS1', 'Opal', 'Olsen', true);
+    ('OTS1', 'Opal', 'Olsen', true), ('OTS1', 'Otto', 'Ortiz', false);
 
 INSERT INTO "tblCategory" ("CategoryID", "Name") VALUES (9001, 'OT Toner');
 INSERT INTO "tblMCMN" ("lngMCMNID", "strModelClass", "strModelNumber") VALUES (9001, 'OTCLASS', 'OT-500');
@@ -106,6 +106,7 @@ INSERT INTO "tblPOLineItem" ("strPONumber", "lngLineNumber", "strItemNumber", "d
 INSERT INTO "tblBEerrorlog" ("lngKeyID", "lngErrorNumber", "dtmDate", "strUserName", "strCurrentDB", "strObjectType", "strObjectName", "strErrorMessage") VALUES
     (9001, 3021, '2001-02-05', 'OTUSER', 'OTDB', 'Form', 'frmInvoice', 'OT no current record'),
     (9002, 94, '2001-02-06', 'OTADMIN', 'OTDB', 'Module', 'modPost', 'OT invalid use of null'),
+    (9004, 91, '2001-02-28 16:45', 'OTADMIN', 'OTDB', 'Module', 'modClose', 'OT object not set'),
     (9003, 11, '2001-03-20', 'OTUSER', 'OTDB', 'Form', 'frmPO', 'OT division by zero');
 INSERT INTO "tblLogError" ("lngKeyID", "dtmTime", "strUserName", "strInformation", "strMessage", "strMisc") VALUES
     (9001, '2001-02-05 07:30', 'OTUSER', 'Login', 'OT password expired', 'OT-WS1'),

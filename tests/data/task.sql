@@ -86,7 +86,7 @@ INSERT INTO "tblWeightKits" ("lngID", "strKitNumber", "strNISTNumber", "memDescr
 INSERT INTO "tblServiceTaskSEWeightKits" ("lngID", "lngServiceTaskID", "lngSEID", "lngWeightKitID") VALUES
     (4001, 4001, 4001, 4001), (4002, 4001, 4002, 4001), (4003, 4001, 4001, 4002);
 INSERT INTO "tblServiceUserFields" ("lngFieldID", "strLabel", "ysnPrintAlways") VALUES (4001, 'TK Gate code', true), (4002, 'TK Dock', false);
-INSERT INTO "tblServiceTaskUserFields" ("lngFieldID", "lngTaskID", "strValue") VALUES (4002, 4001, 'Bay 3');
+INSERT INTO "tblServiceTaskUserFields" ("lngFieldID", "lngTaskID", "strValue") VALUES (4002, 4001, 'Bay 3'), (4001, 4002, 'North gate');
 
 -- The bonus module's pool for invoice TKINV1.
 CREATE TABLE "tblTKBonus" ("strPrimaryKey" varchar(255), "Field1" varchar(255));
