@@ -67,7 +67,7 @@ namespace ZenriLia
                 OleDbDataReader drCustomer = db.getDataReader(cmd, sSQL);
                 while (drCustomer.Read())
                 {
-                    DataSetCustomerStatement.tblCustomerRow rowCustomer = (DataSetCustomerStatement.tblCustomerRow)dataset.tblCustomer.NewtblCustomerRow();
+                    DataSetCustomerStatement.tblCustomerRow rowCustomer = dataset.tblCustomer.NewtblCustomerRow();
                     for (int i = 0; i < drCustomer.FieldCount; i++)
                     {
                         rowCustomer[i] = drCustomer.GetValue(i);
@@ -129,7 +129,7 @@ namespace ZenriLia
                     }
                     sInterval =  findInterval(dtmDueDateCalcul);
                     //Load Invoice...
-                    DataSetCustomerStatement.tblInvoiceRow rowInvoice = (DataSetCustomerStatement.tblInvoiceRow)dataset.tblInvoice.NewtblInvoiceRow();
+                    DataSetCustomerStatement.tblInvoiceRow rowInvoice = dataset.tblInvoice.NewtblInvoiceRow();
 
                     //Load Invoice Details....
                     for (int i = 0; i < drCustomer.FieldCount - 11; i++)
@@ -142,7 +142,7 @@ namespace ZenriLia
                     dblAmount = (Convert.ToDouble(drCustomer["dblSubtotal"]) + Convert.ToDouble(drCustomer["dblOC"]) + Convert.ToDouble(drCustomer["dblTax"]) + Convert.ToDouble(drCustomer["dblExpense"]) - Convert.ToDouble(drCustomer["dblDiscount"]));
                     dataset.tblInvoice.AddtblInvoiceRow(rowInvoice);
                     dblTotalDue += dblAmount;
-                    DataSetCustomerStatement.tblStatementDetailsRow rowStatementDetails = (DataSetCustomerStatement.tblStatementDetailsRow)dataset.tblStatementDetails.NewtblStatementDetailsRow();
+                    DataSetCustomerStatement.tblStatementDetailsRow rowStatementDetails = dataset.tblStatementDetails.NewtblStatementDetailsRow();
                     rowStatementDetails["strInvoiceNumber"] = sInvoice;
                     rowStatementDetails["dtmDate"] = Convert.ToDateTime(drCustomer["dtmDate"]);
                     rowStatementDetails["dblAmount"] = dblAmount;
@@ -161,7 +161,7 @@ namespace ZenriLia
                     drPayment = db.getDataReader(cmdPayment, sSQL);
                     while (drPayment.Read())
                     {
-                        DataSetCustomerStatement.tblPaymentsRow rowPayments = (DataSetCustomerStatement.tblPaymentsRow)dataset.tblPayments.NewtblPaymentsRow();
+                        DataSetCustomerStatement.tblPaymentsRow rowPayments = dataset.tblPayments.NewtblPaymentsRow();
                         rowPayments[0] = sInvoice;
                         rowPayments[1] = Convert.ToDateTime(drPayment["dtmPaymentDate"]);
                         rowPayments[2] = Convert.ToDouble(drPayment["dblAmount"]);
@@ -169,7 +169,7 @@ namespace ZenriLia
                         rowPayments[4] = drPayment["strReference"].ToString();
                         dataset.tblPayments.AddtblPaymentsRow(rowPayments);
 
-                        DataSetCustomerStatement.tblStatementDetailsRow rowStatementDetails1 = (DataSetCustomerStatement.tblStatementDetailsRow)dataset.tblStatementDetails.NewtblStatementDetailsRow();
+                        DataSetCustomerStatement.tblStatementDetailsRow rowStatementDetails1 = dataset.tblStatementDetails.NewtblStatementDetailsRow();
                         rowStatementDetails1["strInvoiceNumber"] = "";
                         rowStatementDetails1["dtmDate"] = Convert.ToDateTime(drPayment["dtmPaymentDate"]);
                         rowStatementDetails1["dblAmount"] = Convert.ToDouble(drPayment["dblAmount"]);
@@ -192,7 +192,7 @@ namespace ZenriLia
                     drPayment = db.getDataReader(cmdPayment, sSQL);
                     while (drPayment.Read())
                     {
-                        DataSetCustomerStatement.tblCreditMemoRow rowCreditMemo = (DataSetCustomerStatement.tblCreditMemoRow)dataset.tblCreditMemo.NewtblCreditMemoRow();
+                        DataSetCustomerStatement.tblCreditMemoRow rowCreditMemo = dataset.tblCreditMemo.NewtblCreditMemoRow();
 
                         for (int i = 0; i < drPayment.FieldCount; i++)
                         {
@@ -200,7 +200,7 @@ namespace ZenriLia
                         }
                         dataset.tblCreditMemo.AddtblCreditMemoRow(rowCreditMemo);
 
-                        DataSetCustomerStatement.tblStatementDetailsRow rowStatementDetails1 = (DataSetCustomerStatement.tblStatementDetailsRow)dataset.tblStatementDetails.NewtblStatementDetailsRow();
+                        DataSetCustomerStatement.tblStatementDetailsRow rowStatementDetails1 = dataset.tblStatementDetails.NewtblStatementDetailsRow();
                         rowStatementDetails1["strInvoiceNumber"] = drPayment["strCreditNumber"].ToString();
                         rowStatementDetails1["dtmDate"] = Convert.ToDateTime(drPayment["dtmDate"]);
                         rowStatementDetails1["dblAmount"] = Convert.ToDouble(drPayment["dblSubtotal"]) + Convert.ToDouble(drPayment["dblTax"]) - Convert.ToDouble(drPayment["dblDiscount"]);
@@ -245,7 +245,7 @@ namespace ZenriLia
                 
                 }
                 drCustomer.Close();
-                DataSetCustomerStatement.tblStatementSummaryRow rowSummary = (DataSetCustomerStatement.tblStatementSummaryRow)dataset.tblStatementSummary.NewtblStatementSummaryRow();
+                DataSetCustomerStatement.tblStatementSummaryRow rowSummary = dataset.tblStatementSummary.NewtblStatementSummaryRow();
                 // The total uses the same figures as the aging buckets, so the amount due equals
                 // the sum of the five buckets.
                 rowSummary["dblAmountDue"] = dblTotalDue - dblTotalCredit - dblTotalCreditMemo;
@@ -258,7 +258,7 @@ namespace ZenriLia
                 dataset.tblStatementSummary.AddtblStatementSummaryRow(rowSummary);
 
 
-                DataSetCustomerStatement.tblMiscellaneousRow rowMisc = (DataSetCustomerStatement.tblMiscellaneousRow)dataset.tblMiscellaneous.NewtblMiscellaneousRow();
+                DataSetCustomerStatement.tblMiscellaneousRow rowMisc = dataset.tblMiscellaneous.NewtblMiscellaneousRow();
 
                 // sReferenceNumber and sInvoice hold values from the last invoice read, or are
                 // empty when the customer has none.

@@ -51,7 +51,7 @@ namespace ZenriLia
 
                 while (dataReader.Read())
                 {
-                    DataSetErrorLog.ErrorLogRow newRow = (DataSetErrorLog.ErrorLogRow)dsResults.ErrorLog.NewErrorLogRow();
+                    DataSetErrorLog.ErrorLogRow newRow = dsResults.ErrorLog.NewErrorLogRow();
 
                     // Columns are copied by position, so the SELECT list must stay in the same
                     // order as the ErrorLog table's columns.
@@ -84,7 +84,7 @@ namespace ZenriLia
             // string leaves its column unset.
             if (dsRecords.tblSettings.Rows.Count > 0)
             {
-                DataSetErrorLog.tblMiscellaneousRow misc = (DataSetErrorLog.tblMiscellaneousRow)dsResults.tblMiscellaneous.NewtblMiscellaneousRow();
+                DataSetErrorLog.tblMiscellaneousRow misc = dsResults.tblMiscellaneous.NewtblMiscellaneousRow();
                 if (!string.IsNullOrEmpty(dsRecords.tblSettings[0].startdate))
                 {
                     misc[1] = Convert.ToDateTime(dsRecords.tblSettings[0].startdate);
@@ -168,7 +168,7 @@ namespace ZenriLia
 
                 while (dataReader.Read())
                 {
-                    DataSetErrorLog.ErrorLogRow newRow = (DataSetErrorLog.ErrorLogRow)dsResults.ErrorLog.NewErrorLogRow();
+                    DataSetErrorLog.ErrorLogRow newRow = dsResults.ErrorLog.NewErrorLogRow();
 
                     // The log table's columns differ from ErrorLog's, so each one is mapped by
                     // name. strInformation and strMessage land in ObjectType and ObjectName.

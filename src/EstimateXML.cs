@@ -86,7 +86,7 @@ namespace ZenriLia
                         {
                             lngSEID = Convert.ToInt32(dataReader["lngSEID"]);
                         }
-                        newRow = (DataSetEstimate.tblTaskRow)dsResults.tblTask.NewtblTaskRow();
+                        newRow = dsResults.tblTask.NewtblTaskRow();
 
                         for (int i = 0; i < dataReader.FieldCount; i++)
                         {
@@ -117,7 +117,7 @@ namespace ZenriLia
                         dataReader = db.getDataReader(dbCommand, sSQL);
                         while (dataReader.Read())
                         {
-                            DataSetEstimate.tblEquipmentRow newSERow = (DataSetEstimate.tblEquipmentRow)dsResults.tblEquipment.NewtblEquipmentRow();
+                            DataSetEstimate.tblEquipmentRow newSERow = dsResults.tblEquipment.NewtblEquipmentRow();
                             for (int i = 0; i < dataReader.FieldCount; i++)
                             {
                                 newSERow[i] = dataReader.GetValue(i);
@@ -133,7 +133,7 @@ namespace ZenriLia
                         dataReader = db.getDataReader(dbCommand, sSQL);
                         while (dataReader.Read())
                         {
-                            DataSetEstimate.tblEquipmentRow newSERow = (DataSetEstimate.tblEquipmentRow)dsResults.tblEquipment.NewtblEquipmentRow();
+                            DataSetEstimate.tblEquipmentRow newSERow = dsResults.tblEquipment.NewtblEquipmentRow();
                             for (int i = 0; i < dataReader.FieldCount; i++)
                             {
                                 newSERow[i] = dataReader.GetValue(i);
@@ -153,7 +153,7 @@ namespace ZenriLia
                     dataReader = db.getDataReader(dbCommand, sSQL);
                     while (dataReader.Read())
                     {
-                        DataSetEstimate.tblCustomFieldsRow newCFRow = (DataSetEstimate.tblCustomFieldsRow)dsResults.tblCustomFields.NewtblCustomFieldsRow();
+                        DataSetEstimate.tblCustomFieldsRow newCFRow = dsResults.tblCustomFields.NewtblCustomFieldsRow();
                         for (int i = 0; i < dataReader.FieldCount; i++)
                         {
                             newCFRow[i] = dataReader.GetValue(i);
@@ -171,7 +171,7 @@ namespace ZenriLia
                     dataReader = db.getDataReader(dbCommand, sSQL);
                     while (dataReader.Read())
                     {
-                        DataSetEstimate.tblCustomFieldsRow newCFRow = (DataSetEstimate.tblCustomFieldsRow)dsResults.tblCustomFields.NewtblCustomFieldsRow();
+                        DataSetEstimate.tblCustomFieldsRow newCFRow = dsResults.tblCustomFields.NewtblCustomFieldsRow();
                         for (int i = 0; i < dataReader.FieldCount; i++)
                         {
                             newCFRow[i] = dataReader.GetValue(i);
@@ -191,7 +191,7 @@ namespace ZenriLia
                     dataReader = db.getDataReader(dbCommand, sSQL);
                     while (dataReader.Read())
                     {
-                        DataSetEstimate.tblLineItemsRow newLI = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                        DataSetEstimate.tblLineItemsRow newLI = dsResults.tblLineItems.NewtblLineItemsRow();
 
                         for (int i = 0; i < dataReader.FieldCount; i++)
                         {
@@ -225,7 +225,7 @@ namespace ZenriLia
                     dataReader = db.getDataReader(dbCommand, sSQL);
                     while (dataReader.Read())
                     {
-                        DataSetEstimate.tblLineItemsRow newLI = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                        DataSetEstimate.tblLineItemsRow newLI = dsResults.tblLineItems.NewtblLineItemsRow();
                         for (int i = 0; i < dataReader.FieldCount; i++)
                         {
                             if (dataReader.GetName(i) == "lngTaxCategoryID")
@@ -251,7 +251,7 @@ namespace ZenriLia
                     // blocks.
                     double dblLabourCost = CalcBilledDollars(ETT, sCode, dbConn, dbCommand);
 
-                    DataSetEstimate.tblLineItemsRow tblNewLab = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                    DataSetEstimate.tblLineItemsRow tblNewLab = dsResults.tblLineItems.NewtblLineItemsRow();
                     tblNewLab[0] = sTaskID;
                     tblNewLab[1] = "Labor";
                     tblNewLab[2] = ETT.ToString() + " Labor Hours";
@@ -269,7 +269,7 @@ namespace ZenriLia
                     // Surcharges of zero or less add no line.
                     if (laborSurcharge > 0)
                     {
-                        DataSetEstimate.tblLineItemsRow tblNewLS = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                        DataSetEstimate.tblLineItemsRow tblNewLS = dsResults.tblLineItems.NewtblLineItemsRow();
                         tblNewLS[0] = sTaskID;
                         tblNewLS[1] = "Labor Surcharge";
                         tblNewLS[2] = "Labor Surcharge";
@@ -283,7 +283,7 @@ namespace ZenriLia
 
                     if (travelSurcharge > 0)
                     {
-                        DataSetEstimate.tblLineItemsRow tblNewTS = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                        DataSetEstimate.tblLineItemsRow tblNewTS = dsResults.tblLineItems.NewtblLineItemsRow();
                         tblNewTS[0] = sTaskID;
                         tblNewTS[1] = "Travel Surcharge";
                         tblNewTS[2] = "Travel Surcharge";
@@ -303,7 +303,7 @@ namespace ZenriLia
                     // its own charge.
                     if (OpenTasks & useSE)
                     {
-                        DataSetEstimate.tblLineItemsRow tblRow = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                        DataSetEstimate.tblLineItemsRow tblRow = dsResults.tblLineItems.NewtblLineItemsRow();
                         tblRow[0] = sTaskID; // the lngTaskID
                         tblRow[1] = "Equipment Charge";
                         tblRow[2] = string.Format("Serial Number: {0} {1}", serialNumber, string.IsNullOrEmpty(unitID) ? "" : string.Format("Unit ID: {0}", unitID)); // description
@@ -320,7 +320,7 @@ namespace ZenriLia
 
                         while (dataReader.Read())
                         {
-                            tblRow = (DataSetEstimate.tblLineItemsRow)dsResults.tblLineItems.NewtblLineItemsRow();
+                            tblRow = dsResults.tblLineItems.NewtblLineItemsRow();
                             tblRow[0] = sTaskID; // the lngTaskID
                             tblRow[1] = "Equipment Charge";
                             tblRow[2] = string.Format("Serial Number: {0} {1}", dataReader["strSerialNumber"].ToString(), string.IsNullOrEmpty(dataReader["strUnitID"].ToString()) ? "" : string.Format("Unit ID: {0}", dataReader["strUnitID"].ToString())); // description
@@ -338,7 +338,7 @@ namespace ZenriLia
                     #endregion
 
                     #region Misc
-                    DataSetEstimate.tblMiscellaneousRow misc = (DataSetEstimate.tblMiscellaneousRow)dsResults.tblMiscellaneous.NewtblMiscellaneousRow();
+                    DataSetEstimate.tblMiscellaneousRow misc = dsResults.tblMiscellaneous.NewtblMiscellaneousRow();
 
                     // The customer block uses the ship-to address. Recipients below get both the
                     // bill-to and ship-to addresses.
