@@ -369,25 +369,17 @@ namespace ZenriLia
             {
                 if (!Directory.Exists(sListeningFolder))
                 {
-                    DirectoryInfo di = Directory.CreateDirectory(sListeningFolder);
+                    Directory.CreateDirectory(sListeningFolder);
                 }
 
-                string sourcePath = "";
-                string targetPath = "";
-
-                sourcePath = "";
-                targetPath = "";
-
-                // These two paths are built but the copy and move below rebuild the same strings
-                // themselves.
-                sourcePath = string.Format(@"{0}\{1}", sUNCPath, sReportName);
-                targetPath = string.Format(@"{0}\{1}.repx", sListeningFolder, sSharedFileName);
+                string sourcePath = string.Format(@"{0}\{1}", sUNCPath, sReportName);
+                string targetPath = string.Format(@"{0}\{1}.repx", sListeningFolder, sSharedFileName);
 
 				// Copy report file from network
-				File.Copy(string.Format(@"{0}\{1}", sUNCPath, sReportName), string.Format(@"{0}\{1}.tmp", sListeningFolder, sSharedFileName));
+				File.Copy(sourcePath, string.Format(@"{0}\{1}.tmp", sListeningFolder, sSharedFileName));
 
 				// Rename the copied file so it can be loaded
-				File.Move(string.Format(@"{0}\{1}.tmp", sListeningFolder, sSharedFileName), string.Format(@"{0}\{1}.repx", sListeningFolder, sSharedFileName));
+				File.Move(string.Format(@"{0}\{1}.tmp", sListeningFolder, sSharedFileName), targetPath);
 			}
             catch (Exception ex)
             {

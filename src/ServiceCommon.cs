@@ -2452,7 +2452,7 @@ namespace ZenriLia
 
             try
             {
-                double dblTotalMinutes = (double)(dblHours * 60);
+                double dblTotalMinutes = dblHours * 60;
 
                 double dblTemp = dblTotalMinutes;
                 double dblCurrentTaken = 0;
