@@ -303,7 +303,7 @@ namespace ZenriLia
         /// </summary>
         public static void doBatchProcess(bool bIncludeInvoices)
         {
-            string sSQL = "";
+            string sInvoiceReportPath = "";
             string sQuery = "";
             string sSO = "";
             string sCust = "";
@@ -412,15 +412,15 @@ namespace ZenriLia
                                     sTypeName = "Service Invoice";
                                     break;
                             }
-                            sSQL = db.getDataField2(string.Format("SELECT tblReport.sReportPath FROM tblReportType INNER JOIN tblReport ON tblReportType.lngDefaultID = tblReport.lngID WHERE (((tblReportType.sType)='{0}'))", sTypeName));
+                            sInvoiceReportPath = db.getDataField2(string.Format("SELECT tblReport.sReportPath FROM tblReportType INNER JOIN tblReport ON tblReportType.lngDefaultID = tblReport.lngID WHERE (((tblReportType.sType)='{0}'))", sTypeName));
                             // Program.sReportName is overwritten here, which is why the
                             // statement's report id was saved in sReportID beforehand.
-                            Program.sReportName = sSQL;
+                            Program.sReportName = sInvoiceReportPath;
 
                             Console.WriteLine(String.Format("{0}", sSO));
 
-                            ysnXMLDataset = Convert.ToBoolean(db.getDataField2(String.Format("SELECT ysnXMLDataset FROM tblReport WHERE sReportPath = '{0}'", sSQL.Replace("'", "''"))));
-                            Program.sSharedFileName = string.Format("{0}-{1}", sSQL.Substring(0, sSQL.IndexOf(".")), sSO);
+                            ysnXMLDataset = Convert.ToBoolean(db.getDataField2(String.Format("SELECT ysnXMLDataset FROM tblReport WHERE sReportPath = '{0}'", sInvoiceReportPath.Replace("'", "''"))));
+                            Program.sSharedFileName = string.Format("{0}-{1}", sInvoiceReportPath.Substring(0, sInvoiceReportPath.IndexOf(".")), sSO);
 
                             // sConsolidatedInvoiceList is never assigned, so this branch is always
                             // skipped and each invoice takes the doXML path.
@@ -448,9 +448,9 @@ namespace ZenriLia
                                 InvoiceXML.doXML(sSO, sType, true, ysnXMLDataset, 0);
                             }
 
-                            if (!Program.copyRepxFile(sSQL))
+                            if (!Program.copyRepxFile(sInvoiceReportPath))
                             {
-                                Program.WriteError(String.Format("Program{0}\r\n ", "The .repx file (" + sSQL + ") cannot be located or copied to local machine."));
+                                Program.WriteError(String.Format("Program{0}\r\n ", "The .repx file (" + sInvoiceReportPath + ") cannot be located or copied to local machine."));
                             }
                             else
                             {

@@ -403,7 +403,7 @@ namespace ZenriLia
         /// </summary>
         public static void doBatchProcess()
         {
-            string sSQL = "";
+            string sOrderType = "";
             string sRepTempFileName = "";
             string sReportPath = "";
             string sReportAction = "";
@@ -433,7 +433,7 @@ namespace ZenriLia
                     sReportAction = ds.tblFilter[i].P3.ToString();
                     // P5 holds the order type suffix that is joined to "SO", e.g. "SI" gives
                     // "SOSI".
-                    sSQL = ds.tblFilter[i].P5.ToString();
+                    sOrderType = ds.tblFilter[i].P5.ToString();
                     Console.WriteLine(string.Format("{0}", sRepTempFileName));
                     ysnUseXML = System.Convert.ToBoolean(db.getDataField2(string.Format("SELECT ysnXMLDataset FROM tblReport WHERE sReportPath = '{0}'", sqlText(sReportPath))));
                     // The shared file name is the report path up to its first dot plus the order
@@ -442,7 +442,7 @@ namespace ZenriLia
                     Program.sSharedFileName = string.Format("{0}-{1}", sReportPath.Substring(0, sReportPath.IndexOf(".")), sRepTempFileName);
                     Program.sReportName = sReportPath;
                     // doXML logs its own errors; an entry whose XML was not produced gets no index record
-                    if (doXML(sRepTempFileName, "SO" + sSQL, true, ysnUseXML, true, Program.sCompanyName) == null && ysnUseXML)
+                    if (doXML(sRepTempFileName, "SO" + sOrderType, true, ysnUseXML, true, Program.sCompanyName) == null && ysnUseXML)
                         continue;
 
                     // An entry whose report file cannot be copied is logged and left out of the
