@@ -124,11 +124,6 @@ namespace ZenriLia
                         // The reader is advanced before HasRows is tested. When the contract does
                         // not exist, nothing is added for it.
                         dr.Read();
-                        if (!dr.HasRows)
-                        {
-                            dr.Close();
-                            continue;
-                        }
 
                         if (dr.HasRows)
                         {
@@ -943,6 +938,10 @@ namespace ZenriLia
                                 dsXML.tblExpenses.AddtblExpensesRow(expRow);
                             }
 
+                            dr.Close();
+                        }
+                        else
+                        {
                             dr.Close();
                         }
                     }
