@@ -16,15 +16,6 @@ namespace ZenriLia
         public static TimeSpan BeginWorkDay { get; set; }
         public static TimeSpan EndWorkDay { get; set; }
 
-        // Convert day 7 to 0 for C# DayOfWeek purposes
-        private static int ConvertToCSharpDayOfWeek(int DayOfWeek)
-        {
-            if (DayOfWeek == 7)
-                return 0;
-            else
-                return DayOfWeek;
-        }
-
         private static string EscapeSql(string value)
         {
             return value == null ? null : value.Replace("'", "''");
