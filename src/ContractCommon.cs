@@ -813,8 +813,7 @@ namespace ZenriLia
                                     {
                                         DataSetContractReports.tblServiceTaskRow tskRow = dsXML.tblServiceTask.NewtblServiceTaskRow();
 
-                                        // The flag is kept from the last task row read and is used
-                                        // when open-hour totals are summed later.
+                                        // The flag is kept from the last task row read.
                                         isClosed = Convert.ToBoolean(dr["ysnOpen"]);
 
 
@@ -909,8 +908,10 @@ namespace ZenriLia
 
                             if (foundRows.Length != 0)
                             {
-                                foundRows[0].SetField<double>("dblOpenTaskLaborHrs", dblBLbrHrs);
-                                foundRows[0].SetField<double>("dblOpenTaskTravelHrs", dblBTravHrs);
+                                // The open tasks' hours start at 0 and are added when the
+                                // technicians are loaded below.
+                                foundRows[0].SetField<double>("dblOpenTaskLaborHrs", dblLbrHrsOpen);
+                                foundRows[0].SetField<double>("dblOpenTaskTravelHrs", dblTravHrsOpen);
 
                                 // Liability reports value the contract's base plus accessory
                                 // charge over the billing interval, up to the aging date.
@@ -1034,10 +1035,12 @@ namespace ZenriLia
                                 dsXML.tblServiceTask[k].dblTaskLaborBilledHrs = dblBLbrHrs;
                                 dsXML.tblServiceTask[k].dblTaskTravelBilledHrs = dblBTravHrs;
 
-                                if (isClosed)
+                                // An open task's billed hours are added to its own contract.
+                                if (dsXML.tblServiceTask[k].ysnOpen)
                                 {
-                                    dblLbrHrsOpen += dblBLbrHrs;
-                                    dblTravHrsOpen += dblBTravHrs;
+                                    DataRow rowContract = dsXML.tblServiceEquipmentContract.Select(string.Format("lngSECID= {0}", dsXML.tblServiceTask[k].lngSECID))[0];
+                                    rowContract.SetField<double>("dblOpenTaskLaborHrs", rowContract.Field<double>("dblOpenTaskLaborHrs") + dblBLbrHrs);
+                                    rowContract.SetField<double>("dblOpenTaskTravelHrs", rowContract.Field<double>("dblOpenTaskTravelHrs") + dblBTravHrs);
                                 }
                             }
                         }

@@ -1046,7 +1046,7 @@ namespace ZenriLia
 			string sProcessType="";
 			string sPageFrom="";
 			string sPageTo="";
-			string gIds="";
+			string gIds="|";
 			bool ysnXMLDataset = false;
 			string ccAccount="";
 			string strBillTo="";
@@ -1090,7 +1090,7 @@ namespace ZenriLia
 					Program.sSharedFileName = string.Format("{0}-{1}", sReportPath.Substring(0, sReportPath.IndexOf(".")), sInvoiceNumber);
 					if(!string.IsNullOrEmpty(sPageTo))
 					{
-						if(gIds.Contains(sPageTo + "|"))
+						if(gIds.Contains("|" + sPageTo + "|"))
 							continue;
 						if(!string.IsNullOrEmpty(sPageTo))
 						{

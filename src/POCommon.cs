@@ -19,8 +19,6 @@ namespace ZenriLia
         /// </summary>
         public static void doXML_withFilter(int lngStatusType, DataSetStandardReport dsRecords, int lngExtendedCheck, string sFunctionName)
         {
-            // These values carry over between loop passes. If a PO has no row, the supplier and
-            // warehouse IDs from the previous record are reused.
             string sQuery = "";
             string sLinkID = "";
             string sSupplierID = "";
@@ -56,6 +54,12 @@ namespace ZenriLia
                 try
                 {
                     sLinkID = dsRecords.tblRecords[x].sLinkID.ToString();
+                    // Each PO starts again without the previous PO's supplier, warehouse and
+                    // currency.
+                    sSupplierID = "";
+                    sWarehouseID = "";
+                    dCurrencyRate = 1;
+                    sCurrencySymbol = "";
                     // This is called before the query because the PO select list comes from
                     // db.tblPO_FieldList.
                     db.getPO_FieldList();
@@ -87,8 +91,7 @@ namespace ZenriLia
                     // connection.
                     dReader.Close();
 
-                    // The exchange rate and symbol come from the supplier's currency. If no row is
-                    // found, the values from the previous record are kept.
+                    // The exchange rate and symbol come from the supplier's currency.
                     sQuery = string.Format("SELECT tblCurrency.dblExchangeRate, tblCurrency.sSymbol FROM tblCurrency INNER JOIN tblSuppliers ON tblCurrency.lngCurrencyID = tblSuppliers.lngCurrencyID WHERE (((tblSuppliers.SupplierID)='{0}'))", SqlText(sSupplierID));
 
                     dReader = db.getDataReader(cmdTemp, sQuery);

@@ -297,9 +297,8 @@ namespace ZenriLia
                                     dblTax = dblMachinesTax;
                                     break;
                                 default:
-                                    // An unknown category uses a factor of 1, so the column gets
-                                    // the full extended cost, not a tax.
-                                    dblTax = 1.00;
+                                    // Another category owes no use tax.
+                                    dblTax = 0.00;
                                     break;
                             }
                             // Column 14 = quantity (col 3) × cost (col 10) × rate; e.g. 4 × 12.50

@@ -47,12 +47,12 @@ namespace ZenriLia
             if (sFunctionName.Contains("_INV"))
             {
                 // Because "_INVPB" also contains "_INV", a periodic-billing-only run still gets
-                // this date filter. The dates are inserted with DateTime's default string form for
-                // the current culture. With the same filter text, Between includes both end dates.
+                // this date filter. The dates are sent as yyyy-MM-dd so they do not depend on the
+                // culture. With the same filter text, Between includes both end dates.
                 invoiceDate = string.Format(" AND (tblInvoice.dtmDate Between {0}{1}{0} And {0}{2}{0})",
                                                                  sDateRange,
-                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].startdate),
-                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].enddate));
+                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].startdate).ToString("yyyy-MM-dd"),
+                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].enddate).ToString("yyyy-MM-dd"));
             }
 
             // Each record is handled inside its own try block. A failing record is logged and the
@@ -277,16 +277,14 @@ namespace ZenriLia
                                 try
                                 {
                                     // Produces one row per service task, not per invoice. The
-                                    // subqueries total the billed labour and travel hours across
-                                    // every task on the same invoice. So when an invoice has
-                                    // several tasks for this contract, each of its rows carries
-                                    // the invoice-wide hours.
+                                    // subqueries total the billed labour and travel hours of the
+                                    // row's own task.
                                     sSQL = "SELECT TASK.lngSECID, tblInvoice.strInvoiceNumber AS InvoiceNumber, TASK.dblBilledLabour AS Labour, TASK.dblBilledTravel AS Travel, TASK.dblPartsCost AS PartsCost, TASK.dblBilledParts AS PartsPrice, TASK.dblExpenseCost, tblInvoice.dblDiscount, tblInvoice.dblOC, tblInvoice.dblExpense AS dblExpenseAmount,(SELECT SUM(tblServiceTaskTech.dblBilledLabourHours) " +
                                                  "FROM tblServiceTaskTech INNER JOIN tblServiceTask ON tblServiceTaskTech.lngServiceTaskID = tblServiceTask.lngServiceTaskID " +
-                                                 "WHERE (tblServiceTask.strInvoiceNumber = tblInvoice.strInvoiceNumber)) as LaborHours," +
+                                                 "WHERE (tblServiceTask.lngServiceTaskID = TASK.lngServiceTaskID)) as LaborHours," +
                                                "(SELECT SUM(tblServiceTaskTech.dblBilledTravelHours) " +
                                                  "FROM tblServiceTaskTech INNER JOIN tblServiceTask ON tblServiceTaskTech.lngServiceTaskID = tblServiceTask.lngServiceTaskID " +
-                                                 "WHERE (tblServiceTask.strInvoiceNumber = tblInvoice.strInvoiceNumber)) as TravelHours " +
+                                                 "WHERE (tblServiceTask.lngServiceTaskID = TASK.lngServiceTaskID)) as TravelHours " +
                                               "FROM tblInvoice  " +
                                                  "INNER JOIN tblServiceTask TASK ON tblInvoice.strInvoiceNumber = TASK.strInvoiceNumber ";
                                     // This block does not filter on invoice type or status, unlike
@@ -299,16 +297,19 @@ namespace ZenriLia
 
                                     while (objRst.Read())
                                     {
+                                        // The invoice's own discount, other charge and expense go
+                                        // on the row of its first task only.
+                                        bool firstTask = dsXML.tblProfitability.Select(string.Format("sType='SB' AND sInvoiceNumber='{0}'", objRst["InvoiceNumber"].ToString().Replace("'", "''"))).Length == 0;
                                         DataSetProfitabilityReports.tblProfitabilityRow newRow = dsXML.tblProfitability.NewtblProfitabilityRow();
                                         newRow["sType"] = "SB";
                                         newRow["sInvoiceNumber"] = objRst["InvoiceNumber"].ToString();
                                         newRow["lngSECID"] = SEC;
                                         newRow["dblPartsCost"] = Convert.ToDouble(objRst["PartsCost"]);
                                         newRow["dblPartsSold"] = Convert.ToDouble(objRst["PartsPrice"]);
-                                        newRow["dblDiscount"] = Convert.ToDouble(objRst["dblDiscount"]);
-                                        newRow["dblOtherCharge"] = Convert.ToDouble(objRst["dblOC"]);
+                                        newRow["dblDiscount"] = firstTask ? Convert.ToDouble(objRst["dblDiscount"]) : 0;
+                                        newRow["dblOtherCharge"] = firstTask ? Convert.ToDouble(objRst["dblOC"]) : 0;
                                         newRow["dblExpenseCost"] = Convert.ToDouble(objRst["dblExpenseCost"]);
-                                        newRow["dblExpensePrice"] = Convert.ToDouble(objRst["dblExpenseAmount"]);
+                                        newRow["dblExpensePrice"] = firstTask ? Convert.ToDouble(objRst["dblExpenseAmount"]) : 0;
                                         newRow["dblLaborCost"] = Convert.ToDouble(objRst["Labour"]);
                                         newRow["dblTravelCost"] = Convert.ToDouble(objRst["Travel"]);
                                         newRow["dblLaborHours"] = Convert.ToDouble(objRst["LaborHours"]);
@@ -333,6 +334,10 @@ namespace ZenriLia
                             {
                                 dsXML.tblServiceEquipmentContract.AddtblServiceEquipmentContractRow(newRowContract);
                             }
+                        }
+                        else
+                        {
+                            objRst.Close();
                         }
                     }
                 }
@@ -458,8 +463,8 @@ namespace ZenriLia
                 // skip any invoice block.
                 invoiceDate = string.Format(" AND (tblInvoice.dtmDate Between {0}{1}{0} And {0}{2}{0})",
                                                                  sDateRange,
-                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].startdate),
-                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].enddate));
+                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].startdate).ToString("yyyy-MM-dd"),
+                                                                System.Convert.ToDateTime(dsRecords.tblSettings[0].enddate).ToString("yyyy-MM-dd"));
             }
 
             DataSetProfitabilityReports dsXML = new DataSetProfitabilityReports();
@@ -654,6 +659,10 @@ namespace ZenriLia
                             }
                       
                         }
+                        else
+                        {
+                            objRst.Close();
+                        }
 
                     }
                 catch (ConstraintException)
@@ -672,9 +681,8 @@ namespace ZenriLia
             // summarizing from AddSummaryInfo()
             for (int i = 0; i < dsRecords.tblRecords.Count; i++)
             {
-                // This parse is done outside the try blocks. An ID that did not parse above stops
-                // the whole report here.
-                int seID = int.Parse(dsRecords.tblRecords[i].sLinkID.ToString());
+                // An ID that did not parse above was logged and skipped there, and is skipped here.
+                if (!int.TryParse(dsRecords.tblRecords[i].sLinkID.ToString(), out int seID)) continue;
 
                 DataSetProfitabilityReports.tblSummaryRow newRow = dsXML.tblSummary.NewtblSummaryRow();
 

@@ -17,13 +17,14 @@ namespace ZenriLia
             string sLBMR = "";
             DateTime dtmReadingDate = DateTime.Now;
             DataSetSECAnalyzer myDataSetSECAnalyzer = new DataSetSECAnalyzer();
+            OleDbConnection dbConnection1 = null;
 
             try
             {
                 // The ConnectionString argument is overwritten here, so the passed value is never
                 // used; the connection always comes from the registry.
                 ConnectionString = getUserConnectionString();
-                OleDbConnection dbConnection1 = new OleDbConnection(ConnectionString);
+                dbConnection1 = new OleDbConnection(ConnectionString);
                 dbConnection1.Open();
                 OleDbCommand dbCommand1 = new OleDbCommand();
                 dbCommand1.Connection = dbConnection1;
@@ -98,10 +99,10 @@ namespace ZenriLia
                     MetersRow["InvoiceActualReading"] = lngReadingCharged;
                     sqlText = "SELECT Max(tblServiceEquipmentContractMeterLBMR.lngMeterReading) AS LBMR ";
                     sqlText += "FROM tblServiceEquipmentContractMeterLBMR ";
-                    // The date is written into a Jet #...# literal using the current culture's
-                    // format, so the comparison depends on regional settings. The Max covers only
+                    // The date is written into a Jet #...# literal as yyyy-MM-dd HH:mm:ss, so the
+                    // comparison does not depend on regional settings. The Max covers only
                     // readings strictly earlier than this one.
-                    sqlText += string.Format("WHERE (((tblServiceEquipmentContractMeterLBMR.lngSECMID)={0}) AND ((tblServiceEquipmentContractMeterLBMR.dtmReadingDate)<#{1}#))", lngSECMID, dtmReadingDate);
+                    sqlText += string.Format("WHERE (((tblServiceEquipmentContractMeterLBMR.lngSECMID)={0}) AND ((tblServiceEquipmentContractMeterLBMR.dtmReadingDate)<#{1}#))", lngSECMID, dtmReadingDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     // Opens a separate connection per row; an empty string means no earlier
                     // reading was found.
                     sLBMR = getDataField2(sqlText);
@@ -138,13 +139,16 @@ namespace ZenriLia
                 dbCommand1.Dispose();
                 dbCommand2.Dispose();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                // The error reaches the caller instead of a partly filled dataset.
+                throw;
+            }
+            finally
+            {
+                dbConnection1?.Close();
             }
 
-            // Any error is swallowed, so a partly filled or empty dataset is returned instead of
-            // an exception.
             return myDataSetSECAnalyzer;
         }
 
@@ -214,17 +218,18 @@ namespace ZenriLia
                 }
                 dr.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // If the reader was never opened, dr is still null here.
                 dr?.Close();
+                throw;
             }
 
         }
 
         /// <summary>
         /// Returns the amount on the first meter billing row for the invoice, or 0 when there is
-        /// none or the query fails. The command's parameters are replaced, so the caller must not
+        /// none. The command's parameters are replaced, so the caller must not
         /// rely on them afterwards.
         /// </summary>
         private static double getInvoiceMeterCharge(string sInvoiceNumber, OleDbCommand dbCommand)
@@ -256,10 +261,10 @@ namespace ZenriLia
                 // its next query.
                 return dMeterAmount;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 dr?.Close();
-                return 0;
+                throw;
             }
 
         }

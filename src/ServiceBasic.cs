@@ -42,7 +42,7 @@ namespace ZenriLia
                         dbCommand1.Parameters.Add(new OleDbParameter("pProviderID" + j, OleDbType.VarWChar) { Value = lstProviderIDs[j] });
                     }
                     string sPlaceholders = string.Join(",", arrPlaceholders);
-                    sqlText = string.Format("SELECT tblServiceTask.lngServiceTaskID FROM tblServiceTask INNER JOIN tblServiceTaskTech ON tblServiceTask.lngServiceTaskID = tblServiceTaskTech.lngServiceTaskID WHERE tblServiceTaskTech.strProviderID IN({0}) AND tblServiceTask.ysnOpen<>0", sPlaceholders);
+                    sqlText = string.Format("SELECT DISTINCT tblServiceTask.lngServiceTaskID FROM tblServiceTask INNER JOIN tblServiceTaskTech ON tblServiceTask.lngServiceTaskID = tblServiceTaskTech.lngServiceTaskID WHERE tblServiceTaskTech.strProviderID IN({0}) AND tblServiceTask.ysnOpen<>0", sPlaceholders);
                     // These parameters stay on dbCommand1 and are reused by every per-task query,
                     // which repeats the same placeholders in sSecondFilter.
                     sSecondFilter = string.Format(" AND tblServiceTaskTech.strProviderID IN({0})", sPlaceholders);
@@ -117,7 +117,7 @@ namespace ZenriLia
                     Program.WriteError(String.Format("ServiceBasic.doXML{0}\r\n SQL = {1}", ex.Message, sqlText));
                     // If the failure happened before getDataReader returned, dr may still be the
                     // previous, already closed reader, or null.
-                    dr.Close();
+                    dr?.Close();
                 }
             }
             if (dsRecords.tblSettings.Rows.Count > 0)

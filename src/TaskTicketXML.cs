@@ -63,12 +63,13 @@ namespace ZenriLia
                 return null;
             }
 
+            OleDbConnection dbConn = null;
             try
             {
                 // Rejects anything but an integer before sTaskID is placed into the SQL text
                 // below.
                 checkTaskID(sTaskID);
-                OleDbConnection dbConn = new OleDbConnection(db.ConnectionString);
+                dbConn = new OleDbConnection(db.ConnectionString);
                 dbConn.Open();
                 OleDbCommand dbCommand = new OleDbCommand();
                 dbCommand.Connection = dbConn;     
@@ -707,6 +708,11 @@ namespace ZenriLia
                 Program.WriteError(string.Format("TaskTicketXML{0}\r\n SQL = {1}", excep.Message, sql));
                 return null;
             }
+            finally
+            {
+                // The bonus report and a failed ticket close the connection here.
+                dbConn?.Close();
+            }
         }
 
         public DataSetTaskTicket doDataSet(string sTaskID, string ConnectionString, string CompanyName)
@@ -1215,6 +1221,7 @@ namespace ZenriLia
                 }
 
                 DataRow[] rows = ds.tblProviders.Select("");
+                double[] dblAdjustPos = new double[rows.Length];
                 for (int i = 0; i < rows.Length; i++)
                 {
                     dblTechBonus = 0;
@@ -1246,6 +1253,7 @@ namespace ZenriLia
                     }
                     // The total uses each technician's own adjusted rate. The cap is computed
                     // against this total.
+                    dblAdjustPos[i] = dblAdjustPo;
                     dblTotalBonus = dblTotalBonus + (dblTechBonus * dblAdjustPo);
                 }
 
@@ -1260,9 +1268,8 @@ namespace ZenriLia
                 for (int i = 0; i < rows.Length; i++)
                 {
                     dblBonus = 0;
-                    // This loop uses whatever dblAdjustPo held after the last technician in the
-                    // first loop, applied to every row.
-                    dblBonus = rows[i].Field<double>("dblBonus") * dblAdjustPo;
+                    // Each technician keeps the adjustment of the first loop.
+                    dblBonus = rows[i].Field<double>("dblBonus") * dblAdjustPos[i];
                     // For example, an invoice of 1000 × rate 0.2 × cap 0.75 gives 150, before the
                     // day share is applied in getTaskBonus.
                     rows[i]["dblBonusAmount"] = dblInvoiceAmount * (dblBonus * dblAdjust);
@@ -1977,7 +1984,7 @@ namespace ZenriLia
 
             sql = "SELECT TOP 1 tblServiceTask.lngServiceTaskID, tblServiceTask.strServiceTaskNumber, tblServiceTask.dtmServiceTaskCreatedDate, tblServiceTask.memDescription, tblServiceTask.memWorkPerformed, tblServiceTask.sCreatedUser ";
             sql += "FROM tblServiceRequest INNER JOIN tblServiceTask ON tblServiceRequest.lngServiceRequestID = tblServiceTask.lngServiceRequestID ";
-            sql += string.Format("WHERE (((tblServiceTask.dtmServiceTaskCreatedDate)<{0}{1}{0}) AND ((tblServiceTask.lngSEID)={2}) AND ((tblServiceRequest.strShipTo)='{3}')) ORDER BY tblServiceTask.dtmServiceTaskCreatedDate DESC", d, dtmCreatedDate.ToShortDateString(), lngSEID, (sShipToID ?? "").Replace("'", "''"));
+            sql += string.Format("WHERE (((tblServiceTask.dtmServiceTaskCreatedDate)<{0}{1}{0}) AND ((tblServiceTask.lngSEID)={2}) AND ((tblServiceRequest.strShipTo)='{3}')) ORDER BY tblServiceTask.dtmServiceTaskCreatedDate DESC", d, dtmCreatedDate.ToString("yyyy-MM-dd"), lngSEID, (sShipToID ?? "").Replace("'", "''"));
 
             try
             {

@@ -200,7 +200,7 @@ namespace ZenriLia
                     sqlText += sMCValue + ", ";
                     sqlText += sMNValue + ", ";
                     sqlText += "'Model Description', 'Monthly', ";
-                    sqlText += yMetered.ToString() + ", ";
+                    sqlText += (yMetered ? 1 : 0) + ", ";
                     sqlText += checkNulls(iTask.ToString()) + ", ";
                     sqlText += checkNulls(iRequests.ToString()) + ")";
                     cmd.CommandText = sqlText;
@@ -530,7 +530,7 @@ namespace ZenriLia
             double xx = dx - wx;
             if (xx == 0)
                 xx = 0;
-            else if (xx < 0.5)
+            else if (xx <= 0.5)
                 xx = 0.5;
             else
                 xx = 1;

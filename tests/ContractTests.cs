@@ -162,6 +162,13 @@ namespace ZenriLia.Tests
                 .OrderBy(r => r.InvoiceNumber).ThenBy(r => r.MeterName)
                 .Select(r => $"{r.InvoiceNumber} {r.MeterName} {r.ClicksIncluded} {r.ClicksIncludedLimit} {r.InvoiceUsageClicks} {r.TotalMeterCharge}");
             Assert.Equal(new[] { "SEC-PB1 Black 12000 13200 600 12.5", "SEC-PB1 Colour 0 500 200 12.5", "SEC-PB2 Black 12000 13800 800 20" }, meters);
+
+            // A database that cannot be opened is an error for the caller, not an empty dataset.
+            using (var startup = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
+            {
+                startup.SetValue("BEPATH", @"C:\Data\missing.mdb");
+            }
+            Assert.ThrowsAny<Exception>(() => new SECAnalyzer().doDataSet("", "Sample Company", new DateTime(2026, 1, 1)));
         }
     }
 }

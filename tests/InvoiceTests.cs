@@ -149,9 +149,10 @@ namespace ZenriLia.Tests
                 string output = Program.Run("INV", "0", mode, "Blank.repx");
                 Assert.Contains("ReportsXML stand-in: mode=" + mode, output);
                 var index = Index(mode, "BatchProcess.index");
-                // The second request of consolidation 1000 is skipped.
-                Assert.Equal(new[] { "INV-1001", "INV-1002", "INV-1002" }, Program.Values(index, "sreportid"));
-                Assert.Equal(new[] { "Email", "Print", "Print" }, Program.Values(index, "saction"));
+                // The second request of consolidation 1000 is skipped; consolidation 11000 before
+                // it is another one.
+                Assert.Equal(new[] { "INV-1001", "INV-1002", "INV-1006", "INV-1002" }, Program.Values(index, "sreportid"));
+                Assert.Equal(new[] { "Email", "Print", "Print", "Print" }, Program.Values(index, "saction"));
                 Assert.Equal(new[] { "Invoice INV-1001 for INV Acme Ltd" }, Program.Values(index, "p03"));
                 Assert.EndsWith("InvConsolidated-INV-1002.repx", Program.Values(index, "sfilename").Last());
                 Assert.Equal(new[] { "INV-TONER", "INV-DRUM" }, Program.Column(Program.Written(mode, "InvInvoice-INV-1001.xml"), "tblInvoiceLineItem", "strItemNumber"));

@@ -103,18 +103,30 @@ namespace ZenriLia.Tests
         public void Contract_profitability_sums_sales_period_and_service_invoices()
         {
             // SEC_PROF is tested before SEC_. Contract 8002 has no invoices and is left out.
-            var doc = Report("EQSecProf.repx", "8001", "8002");
+            // The invoice dates of the _INV filter do not depend on the culture.
+            XDocument doc;
+            System.Environment.SetEnvironmentVariable("LANG", "de_DE.UTF-8");
+            try
+            {
+                doc = Report("EQSecProf.repx", "8001", "8002");
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("LANG", null);
+            }
             Assert.Equal("DataSetProfitabilityReports", doc.Root.Name.LocalName);
             Assert.Equal(new[] { "8001" }, Column(Program.Rows(doc, "tblServiceEquipmentContract"), "lngSECID"));
             Assert.Equal(new[] { "EQSN1" }, Program.Values(doc, "PrimarySerialNumber"));
             var rows = Program.Rows(doc, "tblProfitability");
-            Assert.Equal(new[] { "SI", "PB", "SB" }, Column(rows, "sType"));
+            Assert.Equal(new[] { "SI", "PB", "SB", "SB" }, Column(rows, "sType"));
             // (2 x 15 - 1) + (1 x 6 - 0) = 35 sold, 2 x 10 + 1 x 4 = 24 cost.
-            Assert.Equal(new[] { "35", "0", "20" }, Column(rows, "dblPartsSold"));
-            Assert.Equal(new[] { "24", "0", "12" }, Column(rows, "dblPartsCost"));
-            Assert.Equal(new[] { "0", "19", "0" }, Column(rows, "dblMeterCharge"));
-            // Service hours are the invoice's tasks' technicians added up: 1.5 + 2.
-            Assert.Equal(new[] { "0", "0", "3.5" }, Column(rows, "dblLaborHours"));
+            Assert.Equal(new[] { "35", "0", "20", "0" }, Column(rows, "dblPartsSold"));
+            Assert.Equal(new[] { "24", "0", "12", "0" }, Column(rows, "dblPartsCost"));
+            Assert.Equal(new[] { "0", "19", "0", "0" }, Column(rows, "dblMeterCharge"));
+            // Each task of the service invoice has its own technicians' hours: 1.5 + 2, then 1;
+            // the invoice's discount stands on its first task only.
+            Assert.Equal(new[] { "0", "0", "3.5", "1" }, Column(rows, "dblLaborHours"));
+            Assert.Equal(new[] { "0", "2", "3", "0" }, Column(rows, "dblDiscount"));
             var summary = Program.Rows(doc, "tblSummary").Single();
             Assert.Equal(new[] { "55", "100", "5", "40" }, new[] { "dblPartsSold", "dblPeriodCharge", "dblDiscount", "dblLaborBurden" }
                 .Select(c => Column(new[] { summary }, c)[0]).ToArray());
@@ -160,9 +172,13 @@ namespace ZenriLia.Tests
             // Each task has two meter readings, so the task query returns it twice.
             var doc = Report("EQContractTasks.repx", "8001");
             var tasks = Program.Rows(doc, "tblServiceTask");
-            Assert.Equal(new[] { "8001", "8002" }, Column(tasks, "lngServiceTaskID"));
-            Assert.Equal(new[] { "3.5", "0" }, Column(tasks, "dblTaskLaborBilledHrs"));
-            Assert.Equal(new[] { "1.5", "0" }, Column(tasks, "dblTaskTravelBilledHrs"));
+            Assert.Equal(new[] { "8001", "8002", "8004" }, Column(tasks, "lngServiceTaskID"));
+            Assert.Equal(new[] { "3.5", "0", "2" }, Column(tasks, "dblTaskLaborBilledHrs"));
+            Assert.Equal(new[] { "1.5", "0", "0.5" }, Column(tasks, "dblTaskTravelBilledHrs"));
+            // Only open task 8004 counts in the contract's open hours.
+            var contract = Program.Rows(doc, "tblServiceEquipmentContract");
+            Assert.Equal(new[] { "2" }, Column(contract, "dblOpenTaskLaborHrs"));
+            Assert.Equal(new[] { "0.5" }, Column(contract, "dblOpenTaskTravelHrs"));
             Assert.Equal(new[] { "EQ Tech One" }, Program.Values(doc, "ProviderName"));
         }
 

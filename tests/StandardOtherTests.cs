@@ -155,11 +155,13 @@ namespace ZenriLia.Tests
         public void Purchase_orders_received_in_the_range_each_in_its_supplier_currency()
         {
             var doc = Report("OTPurchaseOrders.repx", "");
-            Assert.Equal(new[] { "OTPO1", "OTPO2" }, Program.Column(doc, "tblPO", "strPONumber"));
-            Assert.Equal(new[] { "OT€", "OT$" }, Program.Column(doc, "tblPO", "CurrencySymbol"));
-            Assert.Equal(new[] { "0.8", "1.25" }, Program.Column(doc, "tblPO", "CurrencyRate"));
-            Assert.Equal(new[] { "OT-TONER", "OT-DRUM", "OT-TONER" }, Program.Column(doc, "tblPOLineItem", "strItemNumber"));
-            Assert.Equal(new[] { "A1", "A2", "A1" }, Program.Column(doc, "tblPOLineItem", "sBinLocation"));
+            Assert.Equal(new[] { "OTPO1", "OTPO2", "OTPO4" }, Program.Column(doc, "tblPO", "strPONumber"));
+            Assert.Equal(new[] { "OT€", "OT$", null }, Program.Column(doc, "tblPO", "CurrencySymbol"));
+            Assert.Equal(new[] { "0.8", "1.25", null }, Program.Column(doc, "tblPO", "CurrencyRate"));
+            Assert.Equal(new[] { "OT-TONER", "OT-DRUM", "OT-TONER", "OT-TONER" }, Program.Column(doc, "tblPOLineItem", "strItemNumber"));
+            Assert.Equal(new[] { "A1", "A2", "A1", "A1" }, Program.Column(doc, "tblPOLineItem", "sBinLocation"));
+            // The supplier of OTPO4 has no currency: its line keeps rate 1, not the last PO's.
+            Assert.Equal(new[] { "0.8", "1.25", "1.25", "1" }, Program.Column(doc, "tblPOLineItem", "CurrencyRate"));
         }
 
         [Fact]

@@ -99,8 +99,27 @@ namespace ZenriLia.Tests
             Assert.Equal(new[] { "SV7001-1" }, Program.Values(doc, "TaskNumber"));
             Assert.Equal(new[] { "SVP-1", "SVP-2" }, Program.Values(doc, "strItemNumber"));
             Assert.Equal(new[] { "2", "1" }, Program.Values(doc, "dblQuantity"));
-            Assert.Equal(new[] { "SV Parts", "SV Parts" }, Program.Values(doc, "Name"));
+            Assert.Equal(new[] { "SV Parts", "Parts" }, Program.Values(doc, "Name"));
             Assert.Equal(new[] { "SVI-1" }, Program.Values(doc, "InvoiceNumber"));
+        }
+
+        [Fact]
+        public void PARTSUSED_T_T_reports_give_the_use_tax_of_each_category()
+        {
+            Std("SVUseTax.repx", "SVUseTax.repx", "2026-03-01", "2026-03-31", "", "", "W:SVW1");
+            // SV-C1 is in IL. Parts: 1 x 120 x 0.0625; 'SV Parts' is no use-tax category.
+            Assert.Equal(new[] { "0", "7.5" }, Program.Values(Written("SVUseTax"), "dblUseTax"));
+        }
+
+        [Fact]
+        public void SER_PARMETECH_reports_add_each_open_task_of_the_technicians_once()
+        {
+            // April's task SV7002-1 (SVT2), then the open tasks of SVT1 or SVT2: SV7001-2 (SVT1)
+            // and SV7003-1 (both), one row per technician.
+            Std("SVParTech.repx", "SVParTech.repx", "2026-04-01", "2026-04-30", "", "", "T:SVT1", "T:SVT2");
+            var doc = Written("SVParTech");
+            Assert.Equal(new[] { "SV7001-2|SV Tech One", "SV7002-1|SV Tech Two", "SV7003-1|SV Tech One", "SV7003-1|SV Tech Two" },
+                Program.Rows(doc, "tblTaskData").Select(r => Program.Field(r, "TaskNumber") + "|" + Program.Field(r, "Technician")).OrderBy(s => s));
         }
 
         [Fact]

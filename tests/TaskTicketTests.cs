@@ -43,7 +43,7 @@ namespace ZenriLia.Tests
                 Rows(ticket, "tblCustomFields", "lngTaskID", "strLabel", "strValue").Where(r => r.Contains("|TK ")));
             // Minutes summed per start date with dbo.GetDateTime: travel 45 + 30; labour 135 plus
             // 23:00 to 0:30 the next day on 2 March, 45 on 3 March.
-            Assert.Equal(new[] { "2026-03-02|1.25|0.25|Travel", "2026-03-02|3.75|0.4|Labor", "2026-03-03|0.75|0|Labor" }.OrderBy(s => s, StringComparer.Ordinal),
+            Assert.Equal(new[] { "2026-03-02|1.25|0.5|Travel", "2026-03-02|3.75|0.4|Labor", "2026-03-03|0.75|0|Labor" }.OrderBy(s => s, StringComparer.Ordinal),
                 Rows(ticket, "tblSummarizedTime", "dtmDate", "dblHours", "dblHoursOT", "sType"));
             Assert.Equal(new[] { "Sample Company" }, Rows(ticket, "tblMiscellaneous", "CompanyName"));
         }
@@ -78,9 +78,10 @@ namespace ZenriLia.Tests
             Program.Run("TASK", "4002", "print", "TaskBonus.repx");
             var bonus = Program.Written("print", "TaskBonus-4002.xml");
             Assert.Equal("DataSetServiceGeneral", bonus.Root.Name.LocalName);
-            // Invoice 1000 + 50 + 25 - 75; rates 0.2 + 0.2 capped to the pool 0.3; Tom works the
-            // three days, Tara half of the 3rd and the 4th of February.
-            Assert.Equal(new[] { "Tara King|1.5|0.5|75|3", "Tom Kay|3|1|150|3" },
+            // Invoice 1000 + 50 + 25 - 75; on PRESSURE GEAR ONLY, general operator Tom's rate 0.2
+            // counts twice and Tara's half, 0.4 + 0.1 capped to the pool 0.3; Tom works the three
+            // days, Tara half of the 3rd and the 4th of February.
+            Assert.Equal(new[] { "Tara King|1.5|0.5|30|3", "Tom Kay|3|1|240|3" },
                 Rows(bonus, "tblTaskSummary", "sProviderName", "dblNumDays", "dblShare", "dblBonusAmount", "iNumDays"));
             Assert.True(File.Exists(Program.Listening("print") + "TaskBonus-4002.index"));
         }

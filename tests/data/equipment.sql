@@ -8,7 +8,7 @@ INSERT INTO "tblReport" ("lngID", "sReportPath", "FunctionName", "lngCategoryID"
     (8003, 'EQAllSec.repx', 'SE_ALLSEC_LIST', 1, true, 0, 0, 'E', 0, 0),
     (8004, 'EQMonth.repx', 'SE_SEC_FILTERBYSEPURCHMONTH', 1, true, 0, 0, 'Z', 0, 0),
     (8005, 'EQKits.repx', 'WEIGHTKIT_LIST', 1, true, 0, 6, '', 18, 25),
-    (8006, 'EQSecProf.repx', 'SEC_PROF_LIST', 1, true, 0, 0, 'N', 0, 0),
+    (8006, 'EQSecProf.repx', 'SEC_PROF_INV_LIST', 1, true, 0, 0, 'N', 0, 0),
     (8007, 'EQSeProf.repx', 'SE_PROF_LIST', 1, true, 0, 0, 'E', 0, 0),
     (8008, 'EQContract.repx', 'SEC_LIST', 1, true, 0, 0, 'N', 0, 0),
     (8009, 'EQIncidents.repx', 'SEC_INCIDENTS', 1, true, 0, 0, 'N', 0, 0),
@@ -62,13 +62,17 @@ INSERT INTO "tblServiceTaskType" ("lngServiceTaskTypeID", "strServiceCode") VALU
 
 INSERT INTO "tblServiceTask" ("lngServiceTaskID", "strServiceTaskNumber", "lngServiceRequestID", "lngSEID", "lngSECID", "lngServiceTaskTypeID", "lngPriorityID", "dtmServiceTaskStartDate", "strInvoiceNumber", "ysnOpen", "dblBilledLabour", "dblBilledTravel", "dblPartsCost", "dblBilledParts", "dblExpenseCost") VALUES
     (8001, 'EQT1', 8001, 8001, 8001, 8001, 8001, '2026-02-01', 'EQSB1', false, 90, 30, 12, 20, 4),
-    (8002, 'EQT2', 8001, 8001, 8001, 8001, 8001, '2026-03-11', NULL, false, 0, 0, 0, 0, 0);
+    (8002, 'EQT2', 8001, 8001, 8001, 8001, 8001, '2026-03-11', NULL, false, 0, 0, 0, 0, 0),
+    (8003, 'EQT3', 8001, NULL, NULL, 8001, 8001, '2026-03-20', 'EQSB1', false, 30, 0, 0, 0, 0),
+    (8004, 'EQT4', 8001, NULL, 8001, 8001, 8001, '2026-05-02', NULL, true, 0, 0, 0, 0, 0);
 
 INSERT INTO "tblProviders" ("ProviderID", "ProviderName", "Active") VALUES ('EQTECH', 'EQ Tech One', true);
 
 INSERT INTO "tblServiceTaskTech" ("lngServiceTaskTechID", "lngServiceTaskID", "strProviderID", "dblBilledLabourHours", "dblBilledTravelHours") VALUES
     (8001, 8001, 'EQTECH', 1.5, 0.5),
-    (8002, 8001, 'EQTECH', 2, 1);
+    (8002, 8001, 'EQTECH', 2, 1),
+    (8003, 8003, 'EQTECH', 1, 0),
+    (8004, 8004, 'EQTECH', 2, 0.5);
 
 INSERT INTO "tblServiceEquipmentMeterReading" ("lngSEMID", "lngMeterReading", "dtmReadingDate", "lngServiceTaskID") VALUES
     (8001, 1000, '2026-02-01', 8001),

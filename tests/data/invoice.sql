@@ -30,7 +30,8 @@ INSERT INTO "tblServiceEquipment" ("lngSEID", "lngMCMNID", "strSerialNumber", "s
 INSERT INTO "tblServiceEquipmentMeter" ("lngSEMID", "lngSEID", "strMeterName") VALUES (1000, 1000, 'B/W'), (1001, 1001, 'B/W');
 
 -- Invoices: INV-1001 sales (I), INV-1002 service billing (SB), INV-1003 period billing (PB),
--- INV-1004 service billing and INV-1005 period billing for the consolidations.
+-- INV-1004 service billing and INV-1005 period billing for the consolidations, INV-1006 service
+-- billing of consolidation 11000.
 INSERT INTO "tblInvoice" ("strInvoiceNumber", "strType", "strBillTo", "strShipTo", "dtmDate", "strPaymentTerms", "strSalesman", "memComments",
         "lngSEID", "lngSECID", "dblSubTotal", "dblOC", "dblTax", "dblDiscount", "dblExpense", "intProjectInvoiceType", "dblExchangeRate",
         "lngCurrencyID", "lngRequesterID", "lngTransactionTypeID", "sDeptReference", "lngConsolidateID") VALUES
@@ -38,7 +39,8 @@ INSERT INTO "tblInvoice" ("strInvoiceNumber", "strType", "strBillTo", "strShipTo
     ('INV-1002', 'SB', 'INVC1', 'INVC2', '2026-03-05', 'INV Net 30', 'INVSAM', NULL, 1000, NULL, 200, 0, 10, 5, 15, 0, 1, 1000, NULL, NULL, NULL, 1000),
     ('INV-1003', 'PB', 'INVC1', 'INVC1', '2026-04-01', 'INV Net 30', NULL, NULL, NULL, 1000, 95, 4, 5, 0, 0, 0, 1, 1000, NULL, NULL, NULL, 1001),
     ('INV-1004', 'SB', 'INVC1', 'INVC2', '2026-03-06', 'INV Net 30', 'INVSAM', NULL, NULL, NULL, 60, 0, 3, 0, 0, 0, 1, 1000, NULL, NULL, NULL, 1000),
-    ('INV-1005', 'PB', 'INVC1', 'INVC1', '2026-05-01', 'INV Net 30', NULL, NULL, NULL, 1000, 70, 0, 3.5, 0, 0, 0, 1, 1000, NULL, NULL, NULL, 1001);
+    ('INV-1005', 'PB', 'INVC1', 'INVC1', '2026-05-01', 'INV Net 30', NULL, NULL, NULL, 1000, 70, 0, 3.5, 0, 0, 0, 1, 1000, NULL, NULL, NULL, 1001),
+    ('INV-1006', 'SB', 'INVC1', 'INVC2', '2026-06-02', 'INV Net 30', 'INVSAM', NULL, NULL, NULL, 40, 0, 2, 0, 0, 0, 1, 1000, NULL, NULL, NULL, 11000);
 
 INSERT INTO "tblInvoiceLineItem" ("lngLineNumber", "strInvoiceNumber", "strItemNumber", "dblTotalQuantityOrdered", "dblQuantityOrdered", "strDescription",
         "dblPrice", "dblTax", "dblDiscount", "ysnSerialized", "ysnShowAmount", "iLineType", "lngSEID", "lngSEMID") VALUES
@@ -87,8 +89,8 @@ INSERT INTO "tblServiceTaskTech" ("lngServiceTaskTechID", "lngServiceTaskID", "s
 INSERT INTO "tblContract" ("strContractID", "strDescription", "ysnIgnorePBs") VALUES ('INVK', 'INV Gold', false);
 INSERT INTO "tblServiceEquipmentContract" ("lngSECID", "lngSEID", "strContractID", "memServiceContractText", "strContractTerm", "strBillingIntervalMeter") VALUES
     (1000, 1000, 'INVK', 'Gold terms', '12 months', 'Monthly');
-INSERT INTO "tblServiceEquipmentContractBilling" ("lngSECID", "strInvoiceNumber", "dtmDateofBill", "dtmBillingStart", "dtmBillingEnd") VALUES
-    (1000, 'INV-1003', '2026-04-01', '2026-04-01', '2026-04-30'), (1000, 'INV-1005', '2026-05-01', '2026-05-01', '2026-05-31');
+INSERT INTO "tblServiceEquipmentContractBilling" ("lngSECID", "strInvoiceNumber", "dtmDateofBill", "dtmBillingStart", "dtmBillingEnd", "dblAmount") VALUES
+    (1000, 'INV-1003', '2026-04-01', '2026-04-01', '2026-04-30', 50), (1000, 'INV-1005', '2026-05-01', '2026-05-01', '2026-05-31', 50);
 INSERT INTO "tblServiceEquipmentContractMeterConsolidated" ("lngSECMConID", "strMeterName") VALUES (1000, 'INV Mono');
 INSERT INTO "tblServiceEquipmentContractMeter" ("lngSECMID", "lngSECID", "lngSEMID", "lngSECMConID") VALUES (1000, 1000, 1000, 1000), (1001, 1000, 1001, 1000);
 INSERT INTO "tblInvoicePeriodBillingDetails" ("lngID", "strInvoiceNumber", "lngSECID", "lngSEID", "lngSEMID", "ysnPeriodCharge", "ysnConsolidateDetail",
@@ -104,6 +106,7 @@ INSERT INTO "tblInvoicePeriodBillingDetails" ("lngID", "strInvoiceNumber", "lngS
 -- Consolidations: 1000 gathers the service billings, 1001 the period billings.
 INSERT INTO "tblInvoiceConsolidated" ("lngConsolidateID", "strConsolidateNumber", "dtmDate", "sCustomerPO", "memConsolidatedText") VALUES
     (1000, 'INV-C1000', '2026-03-31', 'INV-PO9', 'March service'),
-    (1001, 'INV-C1001', '2026-05-31', 'INV-PO8', 'Spring periods');
+    (1001, 'INV-C1001', '2026-05-31', 'INV-PO8', 'Spring periods'),
+    (11000, 'INV-C11000', '2026-06-30', 'INV-PO7', 'June service');
 INSERT INTO "tblInvoiceConsolidatedDetail" ("lngConsolidateID", "strInvoiceNumber") VALUES
-    (1000, 'INV-1002'), (1000, 'INV-1004'), (1001, 'INV-1003'), (1001, 'INV-1005');
+    (1000, 'INV-1002'), (1000, 'INV-1004'), (1001, 'INV-1003'), (1001, 'INV-1005'), (11000, 'INV-1006');

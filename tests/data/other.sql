@@ -31,7 +31,7 @@ INSERT INTO "tblRequester" ("RequesterID", "CustomerID", "FirstName", "LastName"
 INSERT INTO "tblSuppliers" ("SupplierID", "SupplierName", "City", "ysnActive", "lngCurrencyID", "CreditLimit") VALUES
     ('OTS1', 'Orbit Parts', 'Oakville', true, 9002, 1000),
     ('OTS2', 'Onyx Toner', 'Owen Sound', true, 9001, 2000),
-    ('OTS3', 'Obsolete Imports', 'Orono', false, 9001, 0);
+    ('OTS3', 'Obsolete Imports', 'Orono', false, NULL, 0);
 INSERT INTO "tblRequesterSuppliers" ("CustomerID", "FirstName", "LastName", "ysnMainContact") VALUES
     ('OTS1', 'Opal', 'Olsen', true), ('OTS1', 'Otto', 'Ortiz', false);
 
@@ -95,12 +95,14 @@ INSERT INTO "tblSalesOrderLineItem" ("lngLineNumber", "strSalesOrderNumber", "st
 INSERT INTO "tblPO" ("strPONumber", "strSupplierID", "strWarehouseID", "dtmDate", "dtmDateReceived", "ysnReceived", "dblSubTotal") VALUES
     ('OTPO1', 'OTS1', 'OTW1', '2001-01-20', '2001-02-02', true, 450),
     ('OTPO2', 'OTS2', 'OTW1', '2001-01-25', '2001-02-09', true, 270),
-    ('OTPO3', 'OTS2', 'OTW1', '2001-02-25', '2001-03-09', true, 90);
+    ('OTPO3', 'OTS2', 'OTW1', '2001-02-25', '2001-03-09', true, 90),
+    ('OTPO4', 'OTS3', 'OTW1', '2001-02-10', '2001-02-15', true, 45);
 INSERT INTO "tblPOLineItem" ("strPONumber", "lngLineNumber", "strItemNumber", "dblQuantityOrdered", "dblCost", "strDescription") VALUES
     ('OTPO1', 9001, 'OT-TONER', 10, 45, 'OT black toner'),
     ('OTPO2', 9002, 'OT-DRUM', 2, 90, 'OT drum unit'),
     ('OTPO2', 9003, 'OT-TONER', 2, 45, 'OT black toner'),
-    ('OTPO3', 9004, 'OT-DRUM', 1, 90, 'OT drum unit');
+    ('OTPO3', 9004, 'OT-DRUM', 1, 90, 'OT drum unit'),
+    ('OTPO4', 9005, 'OT-TONER', 1, 45, 'OT black toner');
 
 -- Error logs.
 INSERT INTO "tblBEerrorlog" ("lngKeyID", "lngErrorNumber", "dtmDate", "strUserName", "strCurrentDB", "strObjectType", "strObjectName", "strErrorMessage") VALUES

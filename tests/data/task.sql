@@ -23,7 +23,7 @@ INSERT INTO "tblServiceRequestType" ("lngServiceRequestTypeID", "strServiceCode"
 INSERT INTO "tblServiceRequest" ("lngServiceRequestID", "strShipTo", "strBillTo", "lngRequesterID", "lngServiceRequestTypeID",
     "dtmServiceRequestStartDate", "dblServiceRequestStartTime", "strServiceRequestID") VALUES
     (4001, 'TKSHIP', 'TKBILL', 4001, 4001, '2026-03-02', 0.375, 'TKR-4001');
-INSERT INTO "tblServiceTaskType" ("lngServiceTaskTypeID", "strServiceCode") VALUES (4001, 'TKREPAIR'), (4002, 'TKPM');
+INSERT INTO "tblServiceTaskType" ("lngServiceTaskTypeID", "strServiceCode") VALUES (4001, 'TKREPAIR'), (4002, 'TKPM'), (4003, 'PRESSURE GEAR ONLY');
 INSERT INTO "tblServiceTaskTypesMulti" ("lngServiceTaskID", "lngServiceTaskTypeID") VALUES (4001, 4002);
 INSERT INTO "tblServiceStatus" ("lngID", "sStatusName") VALUES (4001, 'TK In progress');
 INSERT INTO "tblMCMN" ("lngMCMNID", "strModelClass", "strModelNumber", "strManufacturer") VALUES (4001, 'Scale', 'S-100', 'TK Scales');
@@ -39,7 +39,7 @@ INSERT INTO "tblServiceTask" ("lngServiceTaskID", "strServiceTaskNumber", "lngSe
     "dblBilledParts", "dblBilledLabour", "dblBilledTravel", "dblExpenseAmount", "sCreatedUser") VALUES
     (4001, 'TK-4001', 4001, 4001, 4001, 4001, 'Scale reads high', 'Recalibrated', true, false, false, false, false, false,
      '2026-03-02', 0.375, '2026-03-02', '2026-03-02', 0.3125, 'TKLAB', 'TKTRV', 0, 0, 5, 10, 30, true, 2.5, NULL, 0, 0, 0, 0, 'admin'),
-    (4002, 'TK-4002', 4001, 4001, 4001, 4001, 'Annual check', 'Checked', false, true, false, false, false, false,
+    (4002, 'TK-4002', 4001, 4001, 4003, 4001, 'Annual check', 'Checked', false, true, false, false, false, false,
      '2026-02-02', 0.375, '2026-02-02', '2026-02-02', 0.375, 'TKLAB', 'TKTRV', 0, 0, 0, 0, 0, false, 1, 'TKINV1', 100, 80, 20, 7, 'admin');
 INSERT INTO "tblServiceTaskSEMulti" ("lngServiceTaskID", "lngSEID", "dblServiceCharge") VALUES (4001, 4002, 15);
 INSERT INTO "tblInvoice" ("lngID", "strInvoiceNumber", "strBillTo", "strShipTo", "dblTax", "dblSubTotal", "dblOC", "dblExpense", "dblDiscount") VALUES
@@ -47,7 +47,7 @@ INSERT INTO "tblInvoice" ("lngID", "strInvoiceNumber", "strBillTo", "strShipTo",
 
 -- Two technicians: labour and travel hours billed, times of day as fractions of a day.
 INSERT INTO "tblProviders" ("ProviderID", "ProviderName", "dblBonus", "sPosition") VALUES
-    ('TKT1', 'Tom Kay', 0.2, 'Technician'), ('TKT2', 'Tara King', 0.2, 'Technician');
+    ('TKT1', 'Tom Kay', 0.2, 'General Operator (GO)'), ('TKT2', 'Tara King', 0.2, 'Technician');
 INSERT INTO "tblServiceTaskTech" ("lngServiceTaskTechID", "lngServiceTaskID", "strProviderID", "dblBilledLabourHours", "dblBilledTravelHours", "intMileage",
     "dtmTravelStartDate", "dblTravelStartTime", "dblTravelEndTime", "dtmLabourStartDate", "dblLabourStartTime", "dtmLabourEndDate", "dblLabourEndTime") VALUES
     (4001, 4001, 'TKT1', 1.0, 0.25, 10, '2026-03-02', 0.3125, 0.34375, '2026-03-02', 0.34375, '2026-03-03', 0.40625),
@@ -55,7 +55,7 @@ INSERT INTO "tblServiceTaskTech" ("lngServiceTaskTechID", "lngServiceTaskID", "s
     (4003, 4002, 'TKT1', 2, 0, 0, '2026-02-02', 0.3, 0.3, '2026-02-02', 0.3, '2026-02-04', 0.6),
     (4004, 4002, 'TKT2', 1, 0, 0, '2026-02-03', 0.3, 0.3, '2026-02-03', 0.3, '2026-02-04', 0.6);
 INSERT INTO "tblServiceTaskTravel" ("lngKeyID", "lngServiceTaskTechID", "dtmStartDate", "dblStartTime", "dtmEndDate", "dblEndTime", "dblOverTimeHours") VALUES
-    (4001, 4001, '2026-03-02', 0.3125, '2026-03-02', 0.34375, 0),
+    (4001, 4001, '2026-03-02', 0.3125, '2026-03-02', 0.34375, 0.25),
     (4002, 4002, '2026-03-02', 0.3333333333333333, '2026-03-02', 0.3541666666666667, 0.25);
 INSERT INTO "tblServiceTaskLabour" ("lngKeyID", "lngServiceTaskTechID", "dtmStartDate", "dblStartTime", "dtmEndDate", "dblEndTime", "dblOverTimeHours") VALUES
     (4001, 4001, '2026-03-02', 0.34375, '2026-03-02', 0.4375, 0.4),
