@@ -27,8 +27,6 @@ namespace ZenriLia
             double dblTravHrs = 0;
             double dblBLbrHrs = 0;
             double dblBTravHrs = 0;
-            double dblLbrHrsOpen = 0;
-            double dblTravHrsOpen = 0;
             double dblBaseFrequency = 0;
             double dblOneTimeCharge = 0;
             bool ysnBilled = false;
@@ -39,7 +37,6 @@ namespace ZenriLia
             bool ysnOneTimeBilledX = false;
             string strTermsCon = "";
             int numlines = 0;
-            bool isClosed = false;
             int lngMCMNID = 0;
             string strMeterName = "N/A";
             string strMeterLocation = "";
@@ -104,9 +101,6 @@ namespace ZenriLia
                 {
                     try
                     {
-                        dblLbrHrsOpen = 0;
-                        dblTravHrsOpen = 0;
-
                         // sLinkID carries the contract ID. A non-numeric value throws here, and
                         // the catch below logs it and skips this record.
                         lngSECID = Int64.Parse(dsRecords.tblRecords[i].sLinkID.ToString());
@@ -813,10 +807,6 @@ namespace ZenriLia
                                     {
                                         DataSetContractReports.tblServiceTaskRow tskRow = dsXML.tblServiceTask.NewtblServiceTaskRow();
 
-                                        // The flag is kept from the last task row read.
-                                        isClosed = Convert.ToBoolean(dr["ysnOpen"]);
-
-
                                         if (!string.IsNullOrEmpty(dr["lngSEID"].ToString()))
                                         {
                                             lngSEID = Convert.ToInt32(dr["lngSEID"].ToString());
@@ -910,8 +900,8 @@ namespace ZenriLia
                             {
                                 // The open tasks' hours start at 0 and are added when the
                                 // technicians are loaded below.
-                                foundRows[0].SetField<double>("dblOpenTaskLaborHrs", dblLbrHrsOpen);
-                                foundRows[0].SetField<double>("dblOpenTaskTravelHrs", dblTravHrsOpen);
+                                foundRows[0].SetField<double>("dblOpenTaskLaborHrs", 0);
+                                foundRows[0].SetField<double>("dblOpenTaskTravelHrs", 0);
 
                                 // Liability reports value the contract's base plus accessory
                                 // charge over the billing interval, up to the aging date.

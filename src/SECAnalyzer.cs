@@ -139,13 +139,10 @@ namespace ZenriLia
                 dbCommand1.Dispose();
                 dbCommand2.Dispose();
             }
-            catch (Exception)
-            {
-                // The error reaches the caller instead of a partly filled dataset.
-                throw;
-            }
             finally
             {
+                // An error reaches the caller instead of a partly filled dataset; the connection
+                // is closed either way.
                 dbConnection1?.Close();
             }
 
