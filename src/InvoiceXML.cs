@@ -534,21 +534,23 @@ namespace ZenriLia
 						}
 						dr.Close();
 
-						//TECHNICIANS
-						string techID = "", techList = "";
-						sSQL = string.Format("SELECT tblProviders.ProviderID, tblProviders.ProviderName FROM tblServiceTaskTech INNER JOIN                    tblProviders ON tblServiceTaskTech.strProviderID = tblProviders.ProviderID WHERE(tblServiceTaskTech.lngServiceTaskID = {0})", iReportID);
-						dr=db.getDataReader(dbComm,sSQL);
-						while(dr.Read())
+						//TECHNICIANS: each task row gets its own technicians.
+						foreach (DataSetInvoice.tblTaskRow taskRow in ds.tblTask)
 						{
-							techID+=string.Format("{0}, ", dr["ProviderID"].ToString());
-							techList+=string.Format("{0}, ", dr["ProviderName"].ToString());
-						}
-						dr.Close();
-						if(!string.IsNullOrEmpty(techID))
-						{
-							DataRow[] drs = ds.tblTask.Select("");
-							drs[0].SetField("TechID", techID.Substring(0, techID.Length-2));
-							drs[0].SetField("TechName", techList.Substring(0, techList.Length-2));
+							string techID = "", techList = "";
+							sSQL = string.Format("SELECT tblProviders.ProviderID, tblProviders.ProviderName FROM tblServiceTaskTech INNER JOIN                    tblProviders ON tblServiceTaskTech.strProviderID = tblProviders.ProviderID WHERE(tblServiceTaskTech.lngServiceTaskID = {0})", taskRow["lngServiceTaskID"]);
+							dr=db.getDataReader(dbComm,sSQL);
+							while(dr.Read())
+							{
+								techID+=string.Format("{0}, ", dr["ProviderID"].ToString());
+								techList+=string.Format("{0}, ", dr["ProviderName"].ToString());
+							}
+							dr.Close();
+							if(!string.IsNullOrEmpty(techID))
+							{
+								taskRow.SetField("TechID", techID.Substring(0, techID.Length-2));
+								taskRow.SetField("TechName", techList.Substring(0, techList.Length-2));
+							}
 						}
 
 						//CUSTOM FIELDS (ALWAYS PRINTED)

@@ -617,11 +617,11 @@ namespace ZenriLia
                        
                         try
                         {
-                            // Groups per contract and invoice over the joined technician rows. Min
-                            // picks one technician's hours, not their total, and the task and
-                            // invoice amounts repeat across the join.
-                            sSQL = "SELECT tblServiceTask.lngSECID, tblInvoice.strInvoiceNumber AS InvoiceNumber, Min(tblServiceTaskTech.dblBilledLabourHours) AS LaborHours, Min(tblServiceTask.dblBilledLabour) AS Labour, Min(tblServiceTask.dblBilledTravel) AS Travel, Min(tblServiceTaskTech.dblBilledTravelHours) AS TravelHours, " +
-                                "                           Min(tblServiceTask.dblPartsCost) AS PartsCost, Min(tblServiceTask.dblBilledParts) AS PartsPrice, Min(tblServiceTask.dblExpenseCost) AS dblExpenseCost, Min(tblInvoice.dblDiscount) AS dblDiscount, Min(tblInvoice.dblOC) AS dblOC, Min(tblInvoice.dblExpense) AS dblExpenseAmount FROM (tblInvoice INNER JOIN tblServiceTask ON tblInvoice.strInvoiceNumber = tblServiceTask.strInvoiceNumber) INNER JOIN tblServiceTaskTech ON tblServiceTask.lngServiceTaskID = tblServiceTaskTech.lngServiceTaskID ";
+                            // Groups per contract and invoice. The technicians' hours are first
+                            // totalled per task, so the task amounts are summed once per task and
+                            // Min takes the invoice amounts once.
+                            sSQL = "SELECT tblServiceTask.lngSECID, tblInvoice.strInvoiceNumber AS InvoiceNumber, Sum(TECH.dblBilledLabourHours) AS LaborHours, Sum(tblServiceTask.dblBilledLabour) AS Labour, Sum(tblServiceTask.dblBilledTravel) AS Travel, Sum(TECH.dblBilledTravelHours) AS TravelHours, " +
+                                "                           Sum(tblServiceTask.dblPartsCost) AS PartsCost, Sum(tblServiceTask.dblBilledParts) AS PartsPrice, Sum(tblServiceTask.dblExpenseCost) AS dblExpenseCost, Min(tblInvoice.dblDiscount) AS dblDiscount, Min(tblInvoice.dblOC) AS dblOC, Min(tblInvoice.dblExpense) AS dblExpenseAmount FROM (tblInvoice INNER JOIN tblServiceTask ON tblInvoice.strInvoiceNumber = tblServiceTask.strInvoiceNumber) INNER JOIN (SELECT lngServiceTaskID, Sum(dblBilledLabourHours) AS dblBilledLabourHours, Sum(dblBilledTravelHours) AS dblBilledTravelHours FROM tblServiceTaskTech GROUP BY lngServiceTaskID) AS TECH ON tblServiceTask.lngServiceTaskID = TECH.lngServiceTaskID ";
                                 sSQL += String.Format("WHERE (((tblServiceTask.lngSEID)={0}){1}) GROUP BY tblServiceTask.lngSECID, tblInvoice.strInvoiceNumber", SE, invoiceDate);
 
                                 if (!objRst.IsClosed){objRst.Close();}

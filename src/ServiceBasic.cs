@@ -101,8 +101,11 @@ namespace ZenriLia
                         // count as visits.
                         drNewRow["OriginalCallAssigned"] = dr["strServiceTaskNumber"].ToString().Contains("-1") ? 1 : 0;
                         drNewRow["VisitAssigned"] = dr["strServiceTaskNumber"].ToString().Contains("-1") ? 0 : 1;
-                        //Number of days for a report.
-                        drNewRow["NumberDays"] = (Convert.ToDateTime(dsRecords.tblSettings[0].enddate) - Convert.ToDateTime(dsRecords.tblSettings[0].startdate)).Days;
+                        //Number of days for a report, where it has a start and an end date.
+                        if (dsRecords.tblSettings.Rows.Count > 0 && !string.IsNullOrEmpty(dsRecords.tblSettings[0].startdate) && !string.IsNullOrEmpty(dsRecords.tblSettings[0].enddate))
+                        {
+                            drNewRow["NumberDays"] = (Convert.ToDateTime(dsRecords.tblSettings[0].enddate) - Convert.ToDateTime(dsRecords.tblSettings[0].startdate)).Days;
+                        }
                         // Marks the task with the highest task number in its request, compared as
                         // text.
                         drNewRow["ysnLastTask"] = dr["strServiceTaskNumber"].ToString() == dr["LastTask"].ToString();

@@ -61,9 +61,9 @@ namespace ZenriLia.Tests
             Assert.Equal(new[] { "Labor", "Other" }, Program.Column(doc, "tblInvoiceLineItem", "LineType"));
             Assert.Equal(new[] { "INV Parking" }, Program.Column(doc, "tblExpenses", "strName"));
             Assert.Equal(new[] { "INV Loyalty" }, Program.Column(doc, "tblDiscount", "strDescription"));
-            Assert.Equal(new[] { "INV Repair--Paper jam" }, Program.Column(doc, "tblTask", "TaskDescription"));
-            Assert.Equal(new[] { "INVP1, INVP2" }, Program.Column(doc, "tblTask", "TechID"));
-            Assert.Equal(new[] { "Ivy Tech, Ned Tech" }, Program.Column(doc, "tblTask", "TechName"));
+            // Each task has its own technicians.
+            Assert.Equal(new[] { "INV-T1|INV Repair--Paper jam|INVP1, INVP2|Ivy Tech, Ned Tech", "INV-T2|INV Repair--Toner|INVP2|Ned Tech" },
+                Program.Rows(doc, "tblTask").Select(r => string.Join("|", new[] { "TaskNumber", "TaskDescription", "TechID", "TechName" }.Select(c => Program.Field(r, c)))).OrderBy(s => s));
         }
 
         [Fact]
@@ -111,7 +111,7 @@ namespace ZenriLia.Tests
             Assert.All(Program.Column(doc, "tblInvoice", "strShipTo"), s => Assert.Contains("INV Beta Site", s));   // the ship-to address block
             Assert.Equal(new[] { "INV-1002", "INV-1002", "INV-1002", "INV-1002", "INV-1004", "INV-1004" }, Program.Column(doc, "tblTax", "strInvoiceNumber"));
             Assert.Equal(new[] { "INV-1002" }, Program.Column(doc, "tblExpenses", "strInvoiceNumber"));
-            Assert.Equal(new[] { "INV-1002" }, Program.Column(doc, "tblTask", "strInvoiceNumber"));
+            Assert.Equal(new[] { "INV-1002", "INV-1002" }, Program.Column(doc, "tblTask", "strInvoiceNumber"));
             Assert.Equal(new[] { "INV-C1000" }, Program.Column(doc, "tblConsolidateSummary", "strConsolidateNumber"));
             Assert.Equal(new[] { 2d }, D(doc, "tblConsolidateSummary", "iCount"));
             Assert.Equal(new[] { 120d }, D(doc, "tblConsolidateSummary", "dblLaborTotal"));
@@ -156,7 +156,7 @@ namespace ZenriLia.Tests
                 Assert.Equal(new[] { "Invoice INV-1001 for INV Acme Ltd" }, Program.Values(index, "p03"));
                 Assert.EndsWith("InvConsolidated-INV-1002.repx", Program.Values(index, "sfilename").Last());
                 Assert.Equal(new[] { "INV-TONER", "INV-DRUM" }, Program.Column(Program.Written(mode, "InvInvoice-INV-1001.xml"), "tblInvoiceLineItem", "strItemNumber"));
-                Assert.Equal(new[] { "INV-T1" }, Program.Column(Program.Written(mode, "InvInvoice-INV-1002.xml"), "tblTask", "TaskNumber"));
+                Assert.Equal(new[] { "INV-T1", "INV-T2" }, Program.Column(Program.Written(mode, "InvInvoice-INV-1002.xml"), "tblTask", "TaskNumber").OrderBy(t => t));
                 Assert.Equal(new[] { 2d }, D(Program.Written(mode, "InvConsolidated-INV-1002.xml"), "tblConsolidateSummary", "iCount"));
                 Assert.False(File.Exists(Program.Listening(mode) + "InvInvoice-INV-1001.index"));   // no e-mail index in a batch
             }

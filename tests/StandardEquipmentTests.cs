@@ -140,8 +140,9 @@ namespace ZenriLia.Tests
             Assert.Equal("DataSetProfitabilityReports", doc.Root.Name.LocalName);
             var rows = Program.Rows(doc, "tblProfitability");
             Assert.Equal(new[] { "SI", "PB", "SB", "SI" }, Column(rows, "sType"));
-            // Service rows take one technician's hours (the smaller), not their total.
-            Assert.Equal(new[] { "0", "0", "1.5", "0" }, Column(rows, "dblLaborHours"));
+            // Service rows total the hours of every technician and take each task's amounts once.
+            Assert.Equal(new[] { "0", "0", "3.5", "0" }, Column(rows, "dblLaborHours"));
+            Assert.Equal(new[] { "0", "0", "90", "0" }, Column(rows, "dblLaborCost"));
             var summary = Program.Rows(doc, "tblSummary");
             Assert.Equal(new[] { "8001", "8002", "8003" }, Column(summary, "lngSEID"));
             Assert.Equal(new[] { "55", "0", "15" }, Column(summary, "dblPartsSold"));

@@ -147,7 +147,9 @@ namespace ZenriLia.Tests
                 update.Parameters.AddWithValue("r", (object)range ?? System.DBNull.Value);
                 update.ExecuteNonQuery();
             }
-            Std("SVBranch.repx", "SVBranch.repx", "2026-03-01", "2026-04-30", aging, burden, filters);
+            // Start and end dates are sent only for the identifiers that test them.
+            bool dated = identifier == 6 || identifier == 7 || identifier == 14;
+            Std("SVBranch.repx", "SVBranch.repx", dated ? "2026-03-01" : "", dated ? "2026-04-30" : "", aging, burden, filters);
             var doc = Written("SVBranch");
             return Distinct(doc, "TaskNumber").OrderBy(t => t).Concat(Program.Values(doc, "LaborBurden")).Concat(Program.Values(doc, "sMessage")).ToArray();
         }

@@ -81,9 +81,10 @@ INSERT INTO "tblServiceTaskType" ("lngServiceTaskTypeID", "strDescription") VALU
 INSERT INTO "tblServiceRequest" ("lngServiceRequestID", "strServiceRequestID", "lngRequesterID", "dtmServiceRequestStartDate", "strBillTo", "strShipTo") VALUES (1000, 'INV-R1', 1000, '2026-03-03', 'INVC1', 'INVC2');
 INSERT INTO "tblServiceTask" ("lngServiceTaskID", "strServiceTaskNumber", "lngServiceRequestID", "lngServiceTaskTypeID", "lngSEID", "strInvoiceNumber",
         "memDescription", "memWorkPerformed", "ysnPMPerformed", "dtmServiceTaskEndDate", "intLabourIncludedFlag") VALUES
-    (1000, 'INV-T1', 1000, 1000, 1000, 'INV-1002', 'Paper jam', 'Replaced fuser', true, '2026-03-04', 0);
+    (1000, 'INV-T1', 1000, 1000, 1000, 'INV-1002', 'Paper jam', 'Replaced fuser', true, '2026-03-04', 0),
+    (1001, 'INV-T2', 1000, 1000, 1000, 'INV-1002', 'Toner', 'Cleaned', false, '2026-03-05', 0);
 INSERT INTO "tblProviders" ("ProviderID", "ProviderName") VALUES ('INVP1', 'Ivy Tech'), ('INVP2', 'Ned Tech');
-INSERT INTO "tblServiceTaskTech" ("lngServiceTaskTechID", "lngServiceTaskID", "strProviderID") VALUES (1000, 1000, 'INVP1'), (1001, 1000, 'INVP2');
+INSERT INTO "tblServiceTaskTech" ("lngServiceTaskTechID", "lngServiceTaskID", "strProviderID") VALUES (1000, 1000, 'INVP1'), (1001, 1000, 'INVP2'), (1002, 1001, 'INVP2');
 
 -- Period billing INV-1003 and INV-1005 on contract 1000: two meters and a period charge.
 INSERT INTO "tblContract" ("strContractID", "strDescription", "ysnIgnorePBs") VALUES ('INVK', 'INV Gold', false);
